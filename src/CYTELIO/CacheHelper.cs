@@ -5,9 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Caching;
-using FreeSql;
 using System.Linq.Expressions;
-using CYTELIO.Log;
 /// <summary>
 /// 缓存
 /// </summary>

@@ -1,5 +1,4 @@
 using CYTELIO.Models;
-using MES_DLL.BLL;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,3 @@
-using FreeSql.Internal;
 using CYTELIO.Common;
 using CYTELIO.Func.FreesqlDB;
 using Models.Model;
@@ -10,7 +9,6 @@ using System.Drawing;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using static CYTELIO.采购部.采购中心.DevicePlan_frm2;
 
 namespace CYTELIO
 {

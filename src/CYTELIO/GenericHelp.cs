@@ -701,8 +701,6 @@ namespace CYTELIO
         {
             // Line breaks are removed from the path before saving.
             filePath = Regex.Replace(filePath, @"[\r\n]", "");
-            // 设置 EPPlus 库的上下文
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
 
             // 创建一个新的 Excel 文档
             using (ExcelPackage package = new ExcelPackage())
@@ -744,8 +742,6 @@ namespace CYTELIO
         /// </summary>
         public static void ExportToExcel(System.Data.DataTable dataTable, string filePath, List<string> keys)
         {
-            // 设置 EPPlus 库的上下文
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
 
             // 创建一个新的 Excel 文档
             using (ExcelPackage package = new ExcelPackage())

@@ -25,7 +25,7 @@ namespace CYTELIO
                 if (!Directory.Exists(path)) Directory.CreateDirectory(path);
                 // The month is not zero-padded: March 2024 gives "20243", and November 2024 gives
                 // "202411".
-                path = GenericHelp.get_cfg_value("LogPath") + $"{now.Year}{now.Month}\\";
+                path = GenericHelp.get_cfg_value("LogPath") + $"{now.Year}{now.Month}{Path.DirectorySeparatorChar}";
                 if (!Directory.Exists(path)) Directory.CreateDirectory(path);
                 // Gives one file per day inside the month folder, for example "2024-03-05.txt".
                 string str = path + now.ToString("yyyy-MM-dd") + ".txt";   //当前txt的文件名
@@ -59,7 +59,7 @@ namespace CYTELIO
                 DateTime now = DateTime.Now;
                 string path = GenericHelp.get_cfg_value("LogPath");
                 if (!Directory.Exists(path)) Directory.CreateDirectory(path);
-                path = GenericHelp.get_cfg_value("LogPath") + $"{now.Year}{now.Month}\\";
+                path = GenericHelp.get_cfg_value("LogPath") + $"{now.Year}{now.Month}{Path.DirectorySeparatorChar}";
                 if (!Directory.Exists(path)) Directory.CreateDirectory(path);
                 string str = path + now.ToString("yyyy-MM-dd") + ".txt";   //当前txt的文件名
                 StringBuilder stringBuilder = new StringBuilder();

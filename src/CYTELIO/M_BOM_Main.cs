@@ -7,7 +7,7 @@ namespace CYTELIO
     /// <summary>
     /// All queries made by this class run against the BOM_Main table.
     /// </summary>
-    public class M_BOM_Main : _adoModel
+    public class M_BOM_Main : _adoModel_MSSQL
     {
         public M_BOM_Main() { table_name = "BOM_Main"; }
         // 获取BOM的ID

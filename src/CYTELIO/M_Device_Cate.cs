@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace CYTELIO
 {
-    public class M_Device_Cate : _adoModel
+    public class M_Device_Cate : _adoModel_MSSQL
     {
         public M_Device_Cate()
         {

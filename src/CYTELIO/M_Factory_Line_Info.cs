@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace CYTELIO
 {
-    public class M_Factory_Line_Info : _adoModel
+    public class M_Factory_Line_Info : _adoModel_MSSQL
     {
         public M_Factory_Line_Info()
         {

@@ -4,7 +4,7 @@ using CYTELIO;
 
 namespace CYTELIO
 {
-    public class M_Pack_Grade_Info : _adoModel
+    public class M_Pack_Grade_Info : _adoModel_MSSQL
     {
         public M_Pack_Grade_Info()
         {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace CYTELIO
 {
-    public class M_Product_Info : _adoModel
+    public class M_Product_Info : _adoModel_MSSQL
     {
         public M_Product_Info()
         {

@@ -2,7 +2,7 @@ using FreeSql.DataAnnotations;
 
 namespace CYTELIO
 {
-    public class M_ProductionPlan_Info : _adoModel
+    public class M_ProductionPlan_Info : _adoModel_MSSQL
     {
         public M_ProductionPlan_Info()
         {
@@ -10,7 +10,7 @@ namespace CYTELIO
         }
     }
     /// <summary>
-    /// Mapped by FreeSql to the same table that M_ProductionPlan_Info reads through _adoModel.
+    /// Mapped by FreeSql to the same table that M_ProductionPlan_Info reads through _adoModel_MSSQL.
     /// </summary>
     [Table(Name = "ProductionPlan_Info")]
     public class ProductionPlan_Info_Model

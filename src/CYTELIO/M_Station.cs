@@ -5,7 +5,7 @@ namespace CYTELIO
     /// <summary>
     /// 站点表
     /// </summary>
-    public class M_Station : _adoModel
+    public class M_Station : _adoModel_MSSQL
     {
         public M_Station()
         {

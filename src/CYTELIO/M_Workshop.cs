@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace CYTELIO
 {
-    public class M_Workshop : _adoModel
+    public class M_Workshop : _adoModel_MSSQL
     {
         public M_Workshop()
         {

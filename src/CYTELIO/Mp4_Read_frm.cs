@@ -1,18 +1,3 @@
-using FreeSql.Internal;
-using CYTELIO._self_classes;
-using CYTELIO._self_classes.Log;
-using CYTELIO._self_control_controls;
-using CYTELIO._self_test;
-using CYTELIO.forms;
-using CYTELIO.forms.leave;
-using CYTELIO.forms.other;
-using CYTELIO.forms.process_make;
-using CYTELIO.forms.schedule;
-using CYTELIO.forms.set;
-using CYTELIO.Sys.ICC.Winform.UCs;
-using CYTELIO.Sys.ICC.Winform.UCs.TTIP;
-using CYTELIO.sys_set.province_info;
-using CYTELIO.test;
 using Microsoft.CSharp;
 using Newtonsoft.Json;
 using System;
@@ -24,7 +9,6 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Vlc.DotNet.Forms;
 using Color = System.Drawing.Color;
 using SplitContainer = System.Windows.Forms.SplitContainer;
 

@@ -1,4 +1,3 @@
-using CYTELIO._Public;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,4 @@
-using FreeSql;
 using CYTELIO.Models;
-using MES_DLL.BLL;
 using System;
 using System.Data;
 using System.Linq;

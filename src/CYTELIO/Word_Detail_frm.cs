@@ -1,4 +1,3 @@
-using CYTELIO._self_classes;
 using System;
 using System.Windows.Forms;
 

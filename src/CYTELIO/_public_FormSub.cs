@@ -1,4 +1,3 @@
-using AntdUI;
 using CYTELIO.Common;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using CYTELIO.Common;
 using CYTELIO.Func.FreesqlDB;
 using System;
 using System.Linq;
-using static CYTELIO.GlobalStatus;
 
 namespace CYTELIO.DeviceHelper
 {

@@ -3,7 +3,6 @@ using CYTELIO.Func.FreesqlDB;
 using System;
 using System.Linq;
 using System.Threading;
-using static CYTELIO.GlobalStatus;
 
 namespace CYTELIO.DeviceHelper
 {

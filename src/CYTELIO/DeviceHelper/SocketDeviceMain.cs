@@ -4,7 +4,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 
-using static CYTELIO.GlobalStatus;
 
 namespace CYTELIO.DeviceHelper
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Sunny.UI;
 
 namespace CYTELIO.Forms.Workflow
 {
@@ -369,7 +368,7 @@ namespace CYTELIO.Forms.Workflow
                     if(string.IsNullOrEmpty(item.ApproveResult))
                         dgvApprovalHistory.Rows[rowIndex].Cells[0].Value = $"审批时间：";
                     else
-                       dgvApprovalHistory.Rows[rowIndex].Cells[0].Value = $"审批时间：{item.ApproveTime? .ToString()}";
+                       dgvApprovalHistory.Rows[rowIndex].Cells[0].Value = $"审批时间：{item.ApproveTime.ToString()}";
 
                     // 空行
                     DataGridViewRow row_5 = new DataGridViewRow();

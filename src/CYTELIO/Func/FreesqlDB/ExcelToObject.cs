@@ -98,8 +98,6 @@ namespace CYTELIO.Func.FreesqlDB
         /// <returns></returns>
         public static DataTable ExcelPackageToTable(string path)
         {
-            // EPPlus requires a license context to be set before any ExcelPackage is created.
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             // The converted copy is read but not deleted here, so .xls input leaves a file behind
             // in ./Files/.
             var filetype = XlsToXlsx(path);
@@ -108,8 +106,8 @@ namespace CYTELIO.Func.FreesqlDB
             FileInfo file = new FileInfo(filetype.path);
             using (ExcelPackage excel = new ExcelPackage(file))
             {
-                //excel.Workbook.Worksheets[1] 索引从1开始,worktables中只有一张worktable，可直接用 worktable[0]指定
-                ExcelWorksheet worktable = excel.Workbook.Worksheets[0];
+                //excel.Workbook.Worksheets[1] 索引从1开始
+                ExcelWorksheet worktable = excel.Workbook.Worksheets[1];
                 //添加表头
                 foreach (var firstRowCell in worktable.Cells[1, 1, 1, worktable.Dimension.Columns])
                 {

@@ -1,10 +1,6 @@
 using AntdUI;
-using EPPlusClass;
-using CYTELIO.Report;
-using CYTELIO.WPForms.c_旧固件报工;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -12,8 +8,6 @@ using System.IO.Ports;
 using System.Management;
 using System.Threading;
 using System.Windows.Forms;
-using 通用模块;
-using 通用模块.Helper;
 using MenuItem = AntdUI.MenuItem;
 using Timer = System.Timers.Timer;
 

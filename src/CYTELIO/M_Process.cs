@@ -1,0 +1,10 @@
+namespace CYTELIO
+{
+    public class M_Process : _adoModel_MSSQL
+    {
+        public M_Process()
+        {
+            table_name = "process";
+        }
+    }
+}

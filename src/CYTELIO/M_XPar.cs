@@ -1,0 +1,10 @@
+namespace CYTELIO
+{
+    public class M_XPar : _adoModel_MSSQL
+    {
+        public M_XPar()
+        {
+            table_name = "XPar";
+        }
+    }
+}

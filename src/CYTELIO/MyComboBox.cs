@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace CYTELIO
+{
+    public class MyComboBox : ComboBox
+    {
+    }
+}
