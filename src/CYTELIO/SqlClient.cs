@@ -28,12 +28,10 @@ namespace Sys.Common
             return data.Keys.Select((k, i) => new { k, i }).ToDictionary(x => "@p" + x.i, x => data[x.k]);
         }
 
-        private static int Insert(SqlConnection conn, SqlTransaction tran, string tb, Dictionary<string, string> data)
+        private static string InsertSql(string tb, Dictionary<string, string> data)
         {
-            string sql = "insert into [" + tb + "] ([" + string.Join("],[", data.Keys) + "]) values ("
-                + string.Join(",", data.Keys.Select((k, i) => "@p" + i)) + "); select scope_identity()";
-            object id = Command(conn, tran, sql, Params(data)).ExecuteScalar();
-            return id == null || id == DBNull.Value ? 0 : Convert.ToInt32(id);
+            return "insert into [" + tb + "] ([" + string.Join("],[", data.Keys) + "]) values ("
+                + string.Join(",", data.Keys.Select((k, i) => "@p" + i)) + ")";
         }
 
         /// <summary>
@@ -47,7 +45,8 @@ namespace Sys.Common
                 using (SqlConnection conn = new SqlConnection(constr))
                 {
                     conn.Open();
-                    return Insert(conn, null, tb, data);
+                    object id = Command(conn, null, InsertSql(tb, data) + "; select scope_identity()", Params(data)).ExecuteScalar();
+                    return id == null || id == DBNull.Value ? 0 : Convert.ToInt32(id);
                 }
             }
             catch (Exception ex)
@@ -63,28 +62,8 @@ namespace Sys.Common
         /// </summary>
         public static int insert_db(string tb, List<Dictionary<string, string>> datas, string constr, out string message)
         {
-            message = "";
-            using (SqlConnection conn = new SqlConnection(constr))
-            {
-                conn.Open();
-                SqlTransaction tran = conn.BeginTransaction();
-                try
-                {
-                    foreach (var data in datas)
-                    {
-                        Insert(conn, tran, tb, data);
-                    }
-                    tran.Commit();
-                    return datas.Count;
-                }
-                catch (Exception ex)
-                {
-                    tran.Rollback();
-                    message = ex.Message;
-                    Log.ExceptionTips(ex, 1);
-                    return 0;
-                }
-            }
+            var sqls = datas.Select(d => new KeyValuePair<string, Dictionary<string, string>>(InsertSql(tb, d), Params(d)));
+            return Tran(sqls, constr, out message) ? datas.Count : 0;
         }
 
         /// <summary>
