@@ -38,6 +38,8 @@ namespace CYTELIO
             this.mp4上传ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.文档播放ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SOP客户端电脑设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.打印ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.检验单打印ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -47,7 +49,8 @@ namespace CYTELIO
             this.系统ToolStripMenuItem,
             this.基础资料ToolStripMenuItem,
             this.电芯管理ToolStripMenuItem,
-            this.SOPToolStripMenuItem});
+            this.SOPToolStripMenuItem,
+            this.打印ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1200, 25);
@@ -203,6 +206,19 @@ namespace CYTELIO
             this.SOP客户端电脑设置ToolStripMenuItem.Text = "SOP客户端电脑设置";
             this.SOP客户端电脑设置ToolStripMenuItem.Click += new System.EventHandler(this.SOP客户端电脑设置ToolStripMenuItem_Click);
             // 
+            // 打印ToolStripMenuItem
+            // 
+            this.打印ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.检验单打印ToolStripMenuItem});
+            this.打印ToolStripMenuItem.Name = "打印ToolStripMenuItem";
+            this.打印ToolStripMenuItem.Text = "打印";
+            // 
+            // 检验单打印ToolStripMenuItem
+            // 
+            this.检验单打印ToolStripMenuItem.Name = "检验单打印ToolStripMenuItem";
+            this.检验单打印ToolStripMenuItem.Text = "检验单打印";
+            this.检验单打印ToolStripMenuItem.Click += new System.EventHandler(this.检验单打印ToolStripMenuItem_Click);
+            // 
             // Main_form
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -244,5 +260,7 @@ namespace CYTELIO
         private System.Windows.Forms.ToolStripMenuItem mp4上传ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 文档播放ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SOP客户端电脑设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 打印ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 检验单打印ToolStripMenuItem;
     }
 }

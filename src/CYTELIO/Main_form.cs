@@ -163,5 +163,20 @@ namespace CYTELIO
         {
             //Open(new Sop_Pc_Info_frm());
         }
+
+        private void 检验单打印ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string qualityID = Ask("质检单号");
+            if (qualityID == "")
+            {
+                return;
+            }
+            if (Func.FreesqlDB.FreesqlDBFunc.SqlService.Select<global::Models.Model.QualityTestingInfo>().Where(a => a.QualityID == qualityID).ToOne() == null)
+            {
+                GenericHelp.msgbox("质检单号" + qualityID + "不存在");
+                return;
+            }
+            new PrintForm().PrintContent(qualityID, Ask("标题（如 来料检验单）", "检验单"));
+        }
     }
 }

@@ -39,6 +39,30 @@ namespace CYTELIO
         }
 
         /// <summary>
+        /// 载入模板，挂上参数、明细和两个子报表的赋值，然后打印
+        /// </summary>
+        public void StartPrint()
+        {
+            if (!Report.LoadFromFile(grfpath))
+            {
+                GenericHelp.msgbox("打印模板不存在：" + grfpath);
+                return;
+            }
+            Report.Initialize += ReportInitialize;
+            Report.FetchRecord += ReportFetchRecord;
+            // 子报表只在有数据时挂上，模板里没有该子报表时不去找它
+            if (printDataModelList2.Count > 0)
+            {
+                Report.ControlByName("SubReport1").AsSubReport.Report.FetchRecord += srSupplier;
+            }
+            if (printDataModelList3.Count > 0)
+            {
+                Report.ControlByName("SubReport2").AsSubReport.Report.FetchRecord += srSupplier3;
+            }
+            Report.Print(true);
+        }
+
+        /// <summary>
         /// 参数赋值
         /// </summary>
         private void ReportInitialize()

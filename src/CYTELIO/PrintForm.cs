@@ -33,7 +33,7 @@ namespace CYTELIO {
 			DataTable dtUnqualifiedHeader = new DataTable();
 			DataTable dtComingMaterialDetail = new DataTable();
 			// The nonconformity table is only read for "不合格" titles; otherwise it stays an empty
-			// DataTable, so the Rows.Count check below is false instead of null.
+			// DataTable. Its rows are not printed.
 			if (titleName.Contains("不合格")) {
 				dtUnqualifiedHeader = m_QualityUnqualifiedHaInfo.get_list(" and QualityID='" + safeQualityID + "'", "", 0);
 			}
@@ -121,8 +121,6 @@ namespace CYTELIO {
 			PrintModel pm21 = new PrintModel();
 			pm21.Key = "Parameter21";
 			pm21.Value = dicMaster["ExamineRemarks"];
-			PrintModel pm30 = new PrintModel();
-			PrintModel pm31 = new PrintModel();
 			pprinthelp.printModelList.Add(pm);
 			pprinthelp.printModelList.Add(pm2);
 			pprinthelp.printModelList.Add(pm3);
@@ -139,10 +137,6 @@ namespace CYTELIO {
 				pprinthelp.printModelList.Add(pm11);
 				pprinthelp.printModelList.Add(pm12);
 				pprinthelp.printModelList.Add(pm13);
-			}
-			if (dtUnqualifiedHeader.Rows.Count > 0) {
-				pprinthelp.printModelList.Add(pm30);
-				pprinthelp.printModelList.Add(pm31);
 			}
 			// For "请检单" titles the inspection result and approval fields are not added.
 			if (!titleName.Contains("请检单")) {
