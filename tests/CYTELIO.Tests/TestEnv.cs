@@ -3,6 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
+
+// Screens and message boxes run on the test's own thread, one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CYTELIO.Tests
 {
@@ -14,10 +18,12 @@ namespace CYTELIO.Tests
     {
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult Answer = DialogResult.Yes;
+        [ThreadStatic]
         private static Timer timer;
 
         /// <summary>
-        /// Connection string from App.config and the seeded admin as the logged-in user.
+        /// Connection string from App.config and the seeded admin as the logged-in user; message boxes shown on this
+        /// thread are answered.
         /// </summary>
         public static void Init()
         {
