@@ -228,7 +228,10 @@ namespace Sys.Common
                 try
                 {
                     DataTable dt = new DataTable();
-                    SqlCommand cmd = Command(conn, tran, "select top 1 * from RUL_Sequence where SeqCode=@p0", new Dictionary<string, string> { { "@p0", serialName } });
+                    Dictionary<string, string> name = new Dictionary<string, string> { { "@p0", serialName } };
+                    // 先写一下规则行，锁住它到提交，同时取号的人排队而不会拿到同一个号
+                    Command(conn, tran, "update RUL_Sequence set NowSeqValue=NowSeqValue where SeqCode=@p0", name).ExecuteNonQuery();
+                    SqlCommand cmd = Command(conn, tran, "select top 1 * from RUL_Sequence where SeqCode=@p0", name);
                     new SqlDataAdapter(cmd).Fill(dt);
                     if (dt.Rows.Count == 0)
                     {
@@ -247,7 +250,7 @@ namespace Sys.Common
                     {
                         seq = row["InitValue"] == DBNull.Value ? 1 : Convert.ToInt32(row["InitValue"]);
                     }
-                    string number = row["DataFormat"].ToString().Replace("<YYYY>", now.ToString("yyyy"))
+                    string number = row["DataFormat"].ToString().Replace("<SeqCode>", serialName).Replace("<YYYY>", now.ToString("yyyy"))
                         .Replace("<MM>", now.ToString("MM")).Replace("<dd>", now.ToString("dd"));
                     number = Regex.Replace(number, "<(X+)>", m => seq.ToString().PadLeft(m.Groups[1].Value.Length, '0'));
                     Command(conn, tran, "update RUL_Sequence set NowSeqValue=@p0,DateMax=@p1 where id=@p2", new Dictionary<string, string>
