@@ -224,6 +224,7 @@ namespace CYTELIO
                     T_Name.Text = row.Cells[4].Value.ToString();
                     T_code.Text = row.Cells[2].Value.ToString();
                     T_describe.Text = row.Cells[3].Value.ToString();
+                    TB_SnCount.Text = row.Cells[5].Value.ToString();
                     Compose_Info_frm.Id = row.Cells[1].Value.ToString();
                     this.BTN_submit.Text = "修改物料编码";
 
