@@ -160,9 +160,9 @@ namespace CYTELIO
             else
             {
                 System.Data.DataRow row = QcDetailDataTable.NewRow();
-                // The number is taken from the grid's row count before the add. AllowUserToAddRows
-                // is off, so the count holds only real rows.
-                row["顺序"] = dataGridView1.Rows.Count.ToString();
+                // The number is one past the grid's row count before the add, so items are numbered
+                // 1..n as after a drag. AllowUserToAddRows is off, so the count holds only real rows.
+                row["顺序"] = (dataGridView1.Rows.Count + 1).ToString();
                 row["检测项目"] = Txt_ItemName.Text;
                 row["检测类型"] = RB_Text.Checked ? "文本" : "范围";
                 if (row["检测类型"].ToString() == "文本")
