@@ -78,7 +78,7 @@ namespace CYTELIO
                 T_ProductName.Text = Info_Dic["ProductName"];
                 T_NetWt.Text = Info_Dic["NetWt"];
                 CB_NetWtUnit.Text = Info_Dic["NetWtUnit"];
-                DT_ValidDate.Text = Info_Dic["ValidDate"];
+                if (DateTime.TryParse(Info_Dic["ValidDate"], out DateTime validDate)) DT_ValidDate.Value = validDate;
                 T_PackageSpecification.Text = Info_Dic["PackageSpecification"];
                 Btn_Insert.Text = "修改";
 
