@@ -219,7 +219,7 @@ namespace CYTELIO
         }
         void adding()
         {
-            if (tables.get_item("and Product_Info_id='" + (Product_Info_id ?? "").Replace("'", "''") + "' and Types = " + list_Types[CB_process.SelectedIndex][0] + " and CodeType =' " + list_CodeType[cb_attr.SelectedIndex][0].Replace("'", "''") + "'").Count > 0)
+            if (tables.get_item("and Product_Info_id='" + (Product_Info_id ?? "").Replace("'", "''") + "' and Types = " + list_Types[CB_process.SelectedIndex][0] + " and CodeType ='" + list_CodeType[cb_attr.SelectedIndex][0].Replace("'", "''") + "'").Count > 0)
             {
                 MessageBoxBingLing.Show("对应模组已经添加！");
             }
