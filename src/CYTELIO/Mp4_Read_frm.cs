@@ -314,7 +314,7 @@ namespace CYTELIO
                     {
                         // Only .jpg and .png are removed, anywhere in the name; an .mp4 name keeps
                         // its extension.
-                        string file_name = FilePath.Substring(FilePath.LastIndexOf("\\") + 1).Replace(".jpg", "").Replace(".png", "");//截取滑杆（\）后面的值，不取后缀
+                        string file_name = FilePath.Substring(FilePath.LastIndexOfAny(new[] { '\\', '/' }) + 1).Replace(".jpg", "").Replace(".png", "");//截取滑杆（\）后面的值，不取后缀
                         Dictionary<string, string> pairs = new Dictionary<string, string>();
                         pairs.Add("factory_code", GenericHelp.FactoryCode);
                         pairs.Add("file_type", "mp4");
