@@ -83,7 +83,7 @@ namespace CYTELIO.Forms.BaseInfo
             {
                 Btn_Save.Text = "修改";
                 var DIC_User = m_GlobalLanguageText.get_item(" and ID=" + ID, 0);
-                if (DIC_User != null)
+                if (DIC_User.Count > 0)
                 {
                     TB_LangCode.Text = DIC_User["LangCode"];
                     TB_LangText.Text = DIC_User["LangText"];
