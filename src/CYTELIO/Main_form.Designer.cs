@@ -38,6 +38,11 @@ namespace CYTELIO
             this.mp4上传ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.文档播放ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SOP客户端电脑设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.审批管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.功能流程绑定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.审批ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.设备ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.保养结果ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -47,7 +52,9 @@ namespace CYTELIO
             this.系统ToolStripMenuItem,
             this.基础资料ToolStripMenuItem,
             this.电芯管理ToolStripMenuItem,
-            this.SOPToolStripMenuItem});
+            this.SOPToolStripMenuItem,
+            this.审批管理ToolStripMenuItem,
+            this.设备ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1200, 25);
@@ -203,6 +210,39 @@ namespace CYTELIO
             this.SOP客户端电脑设置ToolStripMenuItem.Text = "SOP客户端电脑设置";
             this.SOP客户端电脑设置ToolStripMenuItem.Click += new System.EventHandler(this.SOP客户端电脑设置ToolStripMenuItem_Click);
             // 
+            // 审批管理ToolStripMenuItem
+            // 
+            this.审批管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.功能流程绑定ToolStripMenuItem,
+            this.审批ToolStripMenuItem});
+            this.审批管理ToolStripMenuItem.Name = "审批管理ToolStripMenuItem";
+            this.审批管理ToolStripMenuItem.Text = "审批";
+            // 
+            // 功能流程绑定ToolStripMenuItem
+            // 
+            this.功能流程绑定ToolStripMenuItem.Name = "功能流程绑定ToolStripMenuItem";
+            this.功能流程绑定ToolStripMenuItem.Text = "功能流程绑定";
+            this.功能流程绑定ToolStripMenuItem.Click += new System.EventHandler(this.功能流程绑定ToolStripMenuItem_Click);
+            // 
+            // 审批ToolStripMenuItem
+            // 
+            this.审批ToolStripMenuItem.Name = "审批ToolStripMenuItem";
+            this.审批ToolStripMenuItem.Text = "审批";
+            this.审批ToolStripMenuItem.Click += new System.EventHandler(this.审批ToolStripMenuItem_Click);
+            // 
+            // 设备ToolStripMenuItem
+            // 
+            this.设备ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.保养结果ToolStripMenuItem});
+            this.设备ToolStripMenuItem.Name = "设备ToolStripMenuItem";
+            this.设备ToolStripMenuItem.Text = "设备";
+            // 
+            // 保养结果ToolStripMenuItem
+            // 
+            this.保养结果ToolStripMenuItem.Name = "保养结果ToolStripMenuItem";
+            this.保养结果ToolStripMenuItem.Text = "保养结果";
+            this.保养结果ToolStripMenuItem.Click += new System.EventHandler(this.保养结果ToolStripMenuItem_Click);
+            // 
             // Main_form
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -244,5 +284,10 @@ namespace CYTELIO
         private System.Windows.Forms.ToolStripMenuItem mp4上传ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 文档播放ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SOP客户端电脑设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 审批管理ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 功能流程绑定ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 审批ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 设备ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 保养结果ToolStripMenuItem;
     }
 }

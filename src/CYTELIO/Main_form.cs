@@ -1,7 +1,11 @@
 using System;
 using System.Windows.Forms;
+using CYTELIO.Common;
 using CYTELIO.Forms.BaseInfo;
+using CYTELIO.Forms.Workflow;
+using CYTELIO.Func.FreesqlDB;
 using Microsoft.VisualBasic;
+using Models.Model;
 
 namespace CYTELIO
 {
@@ -162,6 +166,83 @@ namespace CYTELIO
         private void SOP客户端电脑设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //Open(new Sop_Pc_Info_frm());
+        }
+
+        private static RightKey AskRightKey(string prompt, string defaultValue)
+        {
+            switch (Ask(prompt, defaultValue))
+            {
+                case "新增":
+                    return RightKey.Create;
+                case "修改":
+                    return RightKey.Edit;
+                case "查看":
+                    return RightKey.View;
+            }
+            return RightKey.None;
+        }
+
+        private void 功能流程绑定ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RightKey key = AskRightKey("操作（新增、修改或查看）", "新增");
+            if (key == RightKey.None)
+            {
+                return;
+            }
+            FunctionMatchWorkflow_Detail_frm form = new FunctionMatchWorkflow_Detail_frm { RightKey = key };
+            if (key != RightKey.Create)
+            {
+                form.FK_FunctionCode = Ask("功能编码");
+                form.FK_FunctionId = AskEdit("绑定记录ID");
+            }
+            form.ShowDialog(this);
+        }
+
+        private void 审批ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string workflowCode = Ask("流程编码");
+            string billCode = Ask("单据编码");
+            bool view = Ask("审批或查看", "审批") == "查看";
+            try
+            {
+                Approval_frm form = new Approval_frm(workflowCode, billCode, BillForm(workflowCode, billCode));
+                if (view)
+                {
+                    form.View();
+                }
+                else
+                {
+                    form.Approve();
+                }
+            }
+            catch (Exception ex)
+            {
+                GenericHelp.msgbox(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 单据界面：流程绑定的功能编码即界面类名（质检标准为 QCRule_Details_frm，单据编码即 ISCode）
+        /// </summary>
+        internal static Form BillForm(string workflowCode, string billCode)
+        {
+            Workflow_Function bind = FreesqlDBFunc.SqlService.Select<Workflow_Function>().Where(t => t.WorkflowCode == workflowCode).ToOne();
+            Type type = bind == null ? null : typeof(Main_form).Assembly.GetType("CYTELIO." + bind.FunctionCode);
+            if (type == typeof(QCRule_Details_frm))
+            {
+                return new QCRule_Details_frm { Type = "Edit", ISCode = billCode };
+            }
+            return type != null && typeof(Form).IsAssignableFrom(type) ? (Form)Activator.CreateInstance(type) : new Form { Text = billCode };
+        }
+
+        private void 保养结果ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int id = AskEdit("保养结果ID");
+            RightKey key = AskRightKey("操作（修改为结果录入，或查看）", "修改");
+            if (id > 0 && key != RightKey.None)
+            {
+                new DevicePlanResultDetail_frm("", id, key).ShowDialog(this);
+            }
         }
     }
 }
