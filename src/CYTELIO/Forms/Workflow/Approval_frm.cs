@@ -620,8 +620,8 @@ select ApproverId from t_MaxRejectApproval where NodeNumber = (select MIN(NodeNu
             // and this user has signed while others have not.
             string strSql = $@"
 with t_MaxRejectApproval as (
-    select RejectTimes, NodeNumber, IsApproved, ApproverId from Workflow_Approval where WorkflowName='{EscapeSql(workflowName)}' and BillCode = '{EscapeSql(billCode)}'
-    and RejectTimes = (select ISNULL(MAX(RejectTimes), 0) from Workflow_Approval where WorkflowName='{EscapeSql(workflowName)}' and BillCode = '{EscapeSql(billCode)}')
+    select RejectTimes, NodeNumber, IsApproved, ApproverId from Workflow_Approval where WorkflowCode='{EscapeSql(workflowName)}' and BillCode = '{EscapeSql(billCode)}'
+    and RejectTimes = (select ISNULL(MAX(RejectTimes), 0) from Workflow_Approval where WorkflowCode='{EscapeSql(workflowName)}' and BillCode = '{EscapeSql(billCode)}')
 )
 select ApproverId from t_MaxRejectApproval where NodeNumber = (select MIN(NodeNumber) as MinNodeNumber
           from t_MaxRejectApproval where IsApproved = 0) and IsApproved = 1";
