@@ -73,6 +73,8 @@ namespace CYTELIO.Tests
             DataTable rows = Rows("Workflow_Function", " and FunctionCode='" + f + "'");
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal(wf2, rows.Rows[0]["WorkflowCode"]);
+            add.Close();
+            edit.Close();
         }
 
         /// <summary>
