@@ -40,6 +40,11 @@ namespace CYTELIO
             this.SOP客户端电脑设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打印ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.检验单打印ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.审批管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.功能流程绑定ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.审批ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.设备ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.保养结果ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -50,7 +55,9 @@ namespace CYTELIO
             this.基础资料ToolStripMenuItem,
             this.电芯管理ToolStripMenuItem,
             this.SOPToolStripMenuItem,
-            this.打印ToolStripMenuItem});
+            this.打印ToolStripMenuItem,
+            this.审批管理ToolStripMenuItem,
+            this.设备ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1200, 25);
@@ -218,6 +225,38 @@ namespace CYTELIO
             this.检验单打印ToolStripMenuItem.Name = "检验单打印ToolStripMenuItem";
             this.检验单打印ToolStripMenuItem.Text = "检验单打印";
             this.检验单打印ToolStripMenuItem.Click += new System.EventHandler(this.检验单打印ToolStripMenuItem_Click);
+            // 审批管理ToolStripMenuItem
+            // 
+            this.审批管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.功能流程绑定ToolStripMenuItem,
+            this.审批ToolStripMenuItem});
+            this.审批管理ToolStripMenuItem.Name = "审批管理ToolStripMenuItem";
+            this.审批管理ToolStripMenuItem.Text = "审批";
+            // 
+            // 功能流程绑定ToolStripMenuItem
+            // 
+            this.功能流程绑定ToolStripMenuItem.Name = "功能流程绑定ToolStripMenuItem";
+            this.功能流程绑定ToolStripMenuItem.Text = "功能流程绑定";
+            this.功能流程绑定ToolStripMenuItem.Click += new System.EventHandler(this.功能流程绑定ToolStripMenuItem_Click);
+            // 
+            // 审批ToolStripMenuItem
+            // 
+            this.审批ToolStripMenuItem.Name = "审批ToolStripMenuItem";
+            this.审批ToolStripMenuItem.Text = "审批";
+            this.审批ToolStripMenuItem.Click += new System.EventHandler(this.审批ToolStripMenuItem_Click);
+            // 
+            // 设备ToolStripMenuItem
+            // 
+            this.设备ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.保养结果ToolStripMenuItem});
+            this.设备ToolStripMenuItem.Name = "设备ToolStripMenuItem";
+            this.设备ToolStripMenuItem.Text = "设备";
+            // 
+            // 保养结果ToolStripMenuItem
+            // 
+            this.保养结果ToolStripMenuItem.Name = "保养结果ToolStripMenuItem";
+            this.保养结果ToolStripMenuItem.Text = "保养结果";
+            this.保养结果ToolStripMenuItem.Click += new System.EventHandler(this.保养结果ToolStripMenuItem_Click);
             // 
             // Main_form
             // 
@@ -262,5 +301,10 @@ namespace CYTELIO
         private System.Windows.Forms.ToolStripMenuItem SOP客户端电脑设置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 打印ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 检验单打印ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 审批管理ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 功能流程绑定ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 审批ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 设备ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 保养结果ToolStripMenuItem;
     }
 }

@@ -249,13 +249,14 @@ namespace CYTELIO.Tests
 
         private static QCRule_Details_frm Standard(string type, string code, string name)
         {
+            int typeId = TypeId();
             var form = new QCRule_Details_frm { Type = type, ISCode = code };
             form.Show();
             if (name != null)
             {
                 Ctl<TextBox>(form, "Txt_ISName").Text = name;
                 Ctl<TextBox>(form, "Txt_ExecutiveStandard").Text = "STD-01";
-                Ctl<ComboBox>(form, "CB_ISType").SelectedValue = TypeId();
+                Ctl<ComboBox>(form, "CB_ISType").SelectedValue = typeId;
             }
             return form;
         }
