@@ -22,7 +22,7 @@ namespace CYTELIO
             // model filter and lists every Sorting row.
             if (!string.IsNullOrEmpty(TB_ModelCode.Text))
             {
-                where = " and ModelName like '%" + TB_ModelCode.Text.Trim().Replace("'", "''") +
+                where = " and ModelCode like '%" + TB_ModelCode.Text.Trim().Replace("'", "''") +
                         "%'";
             }
 
@@ -176,10 +176,10 @@ namespace CYTELIO
         {
             string state = "1";
 
-            // A new row starts enabled ("1"). If a row with this ModelName is already marked "2"
+            // A new row starts enabled ("1"). If a row with this ModelCode is already marked "2"
             // (in use), the new row is also saved as in use, and the menu then refuses to enable
             // or disable it.
-            var dicm = m_Cell_Grade_Info.get_item(" and ModelName='" + TB_ModelCode.Text.Replace("'", "''") + "'");
+            var dicm = m_Cell_Grade_Info.get_item(" and ModelCode='" + TB_ModelCode.Text.Replace("'", "''") + "'");
             if (dicm.Count > 0)
             {
                 if (dicm["state"].Trim().Equals("2"))
@@ -225,9 +225,9 @@ namespace CYTELIO
             wheres.Add("updatetime", datetime);
             wheres.Add("remark", TB_Remarks.Text);
 
-            // A row that matches both ModelName and grade blocks the insert, and nothing is
-            // written.
-            if (m_Cell_Grade_Info.check_exist("and ModelName='" + TB_ModelCode.Text.Replace("'", "''") + "'  and grade='" + TB_grade.Text.Replace("'", "''") + "'"))
+            // A Sorting row that matches both ModelCode and the stored grade blocks the insert,
+            // and nothing is written.
+            if (m_Cell_Grade_Info.check_exist("and ModelCode='" + TB_ModelCode.Text.Replace("'", "''") + "'  and grade='" + wheres["grade"] + "' and type='Sorting'"))
             {
                 MessageBoxGalriTra.Show("该电池型号已存在");
                 return;
@@ -443,7 +443,7 @@ namespace CYTELIO
         {
             // The export holds main_dt as last bound, with display texts such as 正常 and OK rather
             // than stored codes.
-            var dataTable = main_dt.AsDataView().ToTable();
+            var dataTable = main_dt.Copy();
 
             // 创建保存对话框的实例
             SaveFileDialog saveFileDialog = new SaveFileDialog();

@@ -496,7 +496,7 @@ namespace CYTELIO
         /// </summary>
         private void BTN_exp_excel_Click(object sender, EventArgs e)
         {
-            var tempdt = this.main_dt.AsDataView().ToTable();
+            var tempdt = this.main_dt.Copy();
             tempdt.Columns.Remove("ID");
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Excel文件|*.xlsx";
