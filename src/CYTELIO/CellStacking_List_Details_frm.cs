@@ -40,9 +40,9 @@ namespace CYTELIO
         private void CellStacking_List_Details_frm_Load(object sender, EventArgs e)
         {
             productin_Info = m_Production.get_list("", "", 0);
-            CB_Production.DataSource = productin_Info;
             CB_Production.DisplayMember = "Production_Code";
             CB_Production.ValueMember = "Production_Code";
+            CB_Production.DataSource = productin_Info;
 
             CellDetailDataTable.Columns.Add(new DataColumn("顺序", typeof(string)));
             CellDetailDataTable.Columns.Add(new DataColumn("电芯条码", typeof(string)));

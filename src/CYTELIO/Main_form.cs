@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using CYTELIO.Forms.BaseInfo;
 using Microsoft.VisualBasic;
@@ -124,9 +125,20 @@ namespace CYTELIO
             return edit;
         }
 
+        /// <summary>
+        /// 详情窗体保存后通过 DelegateHelper 回传记录ID，显示在主窗体标题上，以便再次修改
+        /// </summary>
+        private void ShowDetail(Form form, string name, ref Action<Dictionary<string, string>, int, int> refresh)
+        {
+            Action<Dictionary<string, string>, int, int> show = (item, id, type) => Text = "MES系统 - " + name + " " + id + (type == 1 ? " 已新增" : " 已修改");
+            refresh += show;
+            form.ShowDialog(this);
+            refresh -= show;
+        }
+
         private void 电芯OCV详细信息ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new Ocv_Info_Details_frm { edit = AskEdit("OCV记录ID（不填为新增）") }.ShowDialog(this);
+            ShowDetail(new Ocv_Info_Details_frm { edit = AskEdit("OCV记录ID（不填为新增）") }, "OCV记录", ref DelegateHelper.Instance.OcvTestDataGridViewRefresh);
         }
 
         private void OCV合格率统计ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -141,7 +153,7 @@ namespace CYTELIO
 
         private void 模组电芯详情ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new CellStacking_List_Details_frm { edit = AskEdit("模组记录ID（不填为新增，负数为查看）") }.ShowDialog(this);
+            ShowDetail(new CellStacking_List_Details_frm { edit = AskEdit("模组记录ID（不填为新增，负数为查看）") }, "模组记录", ref DelegateHelper.Instance.StackingDataGridViewRefresh);
         }
 
         private void mp4上传ToolStripMenuItem_Click(object sender, EventArgs e)

@@ -68,8 +68,6 @@ namespace CYTELIO
                 List<string> list_label = new List<string>();//用于显示的样本名称
                 List<double> list_coor_Qualification_rate = new List<double>();//合格率点坐标
                 List<double> list_coor_Defect_rate = new List<double>();  //不良率点坐标
-                double Qualification_rate = 0;//合格率
-                double Defect_rate = 0;       //不良率
 
                 //取得天数
                 int days = GenericHelp.DateDiff(TB_begin_time.Text.ToString(), TB_end_time.Text.ToString());
@@ -86,6 +84,8 @@ namespace CYTELIO
                     // One label is added per loop pass, so the label and both rate lists always
                     // have the same length.
                     list_label.Add(BTime);//X轴上显示样本名称
+                    double Qualification_rate = 0;//合格率
+                    double Defect_rate = 0;       //不良率
                    
                     filter = " CreationTime>='" + BTime + "' and CreationTime<='" + DTime + "'";
                     DataRow[] dr = dt.Select(filter);//当前时间段的信息
@@ -329,6 +329,7 @@ namespace CYTELIO
             // TB_begin_time
             // 
             this.TB_begin_time.Format = DateTimePickerFormat.Custom;
+            this.TB_begin_time.CustomFormat = "yyyy-MM-dd";
             this.TB_begin_time.Location = new Point(205, 66);
             this.TB_begin_time.Margin = new Padding(6);
             this.TB_begin_time.Name = "TB_begin_time";
@@ -338,6 +339,7 @@ namespace CYTELIO
             // TB_end_time
             // 
             this.TB_end_time.Format = DateTimePickerFormat.Custom;
+            this.TB_end_time.CustomFormat = "yyyy-MM-dd";
             this.TB_end_time.Location = new Point(205, 112);
             this.TB_end_time.Margin = new Padding(6);
             this.TB_end_time.Name = "TB_end_time";

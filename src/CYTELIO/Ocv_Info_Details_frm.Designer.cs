@@ -106,6 +106,7 @@ namespace CYTELIO
             this.CB_Gear.Size = new System.Drawing.Size(288, 29);
             this.CB_Gear.TabIndex = 29;
             this.CB_Gear.TextChanged += new System.EventHandler(this.CB_Gear_TextChanged);
+            this.CB_Gear.SelectedIndexChanged += new System.EventHandler(this.CB_Gear_TextChanged);
             // 
             // label13
             // 

@@ -32,9 +32,9 @@ namespace CYTELIO
         private void Ocv_Info_Details_frm_Load(object sender, EventArgs e)
         {
             productin_Info = m_Production.get_list("", "", 0);
-            CB_Production.DataSource = productin_Info;
             CB_Production.DisplayMember = "Production_Code";
             CB_Production.ValueMember = "Production_Code";
+            CB_Production.DataSource = productin_Info;
 
             if (edit > 0)
             {
@@ -100,7 +100,7 @@ namespace CYTELIO
                 { "UserName", GenericHelp.UserName }
                 };
             // A chosen grade copies its resistance and voltage limits into the record. With no
-            // grade, the limits are stored as "0" and Gear as "11".
+            // grade, the limits are stored as "0" and Gear as "NG".
             if (!string.IsNullOrEmpty(CB_Gear.Text.ToString()))
             {
 
@@ -118,7 +118,7 @@ namespace CYTELIO
                 queryPairs.Add("InternalMax", "0");
                 queryPairs.Add("VoltageMin", "0");
                 queryPairs.Add("VoltageMax", "0");
-                queryPairs.Add("Gear", "11");
+                queryPairs.Add("Gear", "NG");
             }
 
             if (edit == 0)

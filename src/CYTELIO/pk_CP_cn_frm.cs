@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -15,6 +16,8 @@ namespace CYTELIO
 
         private System.ComponentModel.IContainer components = null;
 
+        private M_ProductionPlan_Info m_ProductionPlan_Info = new M_ProductionPlan_Info();
+
         public pk_CP_cn_frm()
         {
             InitializeComponent();
@@ -29,6 +32,13 @@ namespace CYTELIO
         {
             List<string> listG = new List<string>();//存放成品型号
             List<string> listB = new List<string>();//存放产能
+            DataTable dt = m_ProductionPlan_Info.get_sql_list("select modelname,ISNULL(sum(ProdFinish_Qty),0) as ProdFinish_Qty from ProductionPlan_Info group by modelname order by modelname");
+            foreach (DataRow row in dt.Rows)
+            {
+                listG.Add(row["modelname"].ToString());
+                listB.Add(row["ProdFinish_Qty"].ToString());
+            }
+            chart1.Series[0].Points.DataBindXY(listG, listB);
         }
 
         protected override void Dispose(bool disposing)

@@ -121,6 +121,12 @@ namespace CYTELIO.Forms.BaseInfo
                     this.T_Voltage.Text = DIC_User["Voltage"];
                     this.T_Resistance.Text = DIC_User["Resistance"];
                     this.DT_WarehousingDateTime.Value = TypeUpdate.ToDate(DIC_User["WarehousingDateTime"]);
+                    this.TB_Capacity.Text = DIC_User["Capacity"];
+                    this.TB_Thickness.Text = DIC_User["Thickness"];
+                    this.DT_InitialTime.Value = TypeUpdate.ToDate(DIC_User["InitialTime"]);
+                    this.DTP_OCVTestTime.Value = TypeUpdate.ToDate(DIC_User["OCVTestTime"]);
+                    this.DTP_CapacityTestTime.Value = TypeUpdate.ToDate(DIC_User["CapacityTestTime"]);
+                    this.DTP_ThicknessTestTime.Value = TypeUpdate.ToDate(DIC_User["ThicknessTestTime"]);
                 }
                 else
                 {
