@@ -1,5 +1,5 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting.Chart (Mono ships it unimplemented): draws its titles,
-// legend, first chart area with its axes, and every enabled series as columns or lines with markers and value labels.
+// legend, first chart area with its axes, and every enabled series as columns or splines with markers and value labels.
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -132,14 +132,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     using (Pen pen = new Pen(color, s.BorderWidth))
                     {
-                        if (s.ChartType == SeriesChartType.Spline)
-                        {
-                            g.DrawCurve(pen, pts);
-                        }
-                        else
-                        {
-                            g.DrawLines(pen, pts);
-                        }
+                        g.DrawCurve(pen, pts);
                     }
                 }
                 using (Brush b = new SolidBrush(color))

@@ -9,7 +9,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum SeriesChartType
     {
-        Line = 3,
         Spline = 4,
         Column = 10
     }
@@ -17,20 +16,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public enum MarkerStyle
     {
         None,
-        Square,
-        Circle
+        Circle = 2
     }
 
     public enum GradientStyle
     {
         None,
-        LeftRight,
-        TopBottom,
-        Center,
-        DiagonalLeft,
-        DiagonalRight,
-        HorizontalCenter,
-        VerticalCenter
+        DiagonalLeft = 4,
+        VerticalCenter = 7
     }
 
     public class ElementCollection<T> : Collection<T>
@@ -99,7 +92,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint
     {
-        public double XValue { get; set; }
         public double[] YValues { get; set; } = new double[1];
         public string AxisLabel { get; set; } = "";
     }
@@ -118,7 +110,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Bind(null, yValue[0]);
         }
 
-        // A numeric X is kept as XValue; any other X becomes the point's axis label.
+        // The X values become the points' axis labels.
         private void Bind(IEnumerable xs, IEnumerable ys)
         {
             Clear();
@@ -128,14 +120,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 DataPoint p = new DataPoint { YValues = new[] { Convert.ToDouble(y) } };
                 if (x != null && x.MoveNext())
                 {
-                    if (x.Current is IConvertible c && !(x.Current is string))
-                    {
-                        p.XValue = c.ToDouble(null);
-                    }
-                    else
-                    {
-                        p.AxisLabel = Convert.ToString(x.Current);
-                    }
+                    p.AxisLabel = Convert.ToString(x.Current);
                 }
                 Add(p);
             }
