@@ -878,6 +878,7 @@ namespace CYTELIO
 
             //读取数据
             content = mySR.ReadToEnd();
+            mySR.Close();
 
             return content;
         }
@@ -901,6 +902,7 @@ namespace CYTELIO
             // Same ANSI decoding as curl_get, although the request body is sent as UTF-8.
             StreamReader loStreamReader = new StreamReader(redp.GetResponseStream(), System.Text.Encoding.Default);
             string loResult = loStreamReader.ReadToEnd();
+            loStreamReader.Close();
 
             return loResult;
 

@@ -24,8 +24,8 @@ namespace CYTELIO
         {
             try
             {
-                // The endpoint is fixed here; the parameter named types is sent as ProductLine.
-                string uri = "http://192.168.3.253:8099/api/ProductNailing/SendMsgToNailing";
+                // The endpoint comes from the Nailing_Url setting; the parameter named types is sent as ProductLine.
+                string uri = GenericHelp.get_cfg_value("Nailing_Url");
                 var pm = new
                 {
                     ProductLine = types,
@@ -109,12 +109,13 @@ namespace CYTELIO
                 stream.Close();
             }
 
-            // A non-2xx status throws WebException here; the response and reader are not disposed.
+            // A non-2xx status throws WebException here.
             var response = request.GetResponse();
             var stream11 = response.GetResponseStream();
             var encode = Encoding.UTF8;
             var reader = new StreamReader(stream11, encode);
             string responseText = reader.ReadToEnd();
+            response.Close();
             return responseText;
         }
 
@@ -128,6 +129,7 @@ namespace CYTELIO
             var encode = Encoding.UTF8;
             var reader = new StreamReader(stream, encode);
             string responseText = reader.ReadToEnd();
+            response.Close();
             return responseText;
         }
         /// <summary>

@@ -121,7 +121,7 @@ namespace CYTELIO
             QRCoder.QRCodeGenerator q = new QRCoder.QRCodeGenerator();
             // Fixing the version fixes the number of modules, so image size follows from version
             // and pixel together; text is encoded as UTF-8 at error correction level M.
-            QRCoder.QRCodeData d = q.CreateQrCode(msg, QRCoder.QRCodeGenerator.ECCLevel.M, true, true, QRCoder.QRCodeGenerator.EciMode.Utf8, version);
+            QRCoder.QRCodeData d = q.CreateQrCode(msg, QRCoder.QRCodeGenerator.ECCLevel.M, true, false, QRCoder.QRCodeGenerator.EciMode.Utf8, version);
             QRCoder.QRCode c = new QRCoder.QRCode(d);
             // Colours are fixed black on white, and pixel scales every module.
             System.Drawing.Bitmap bb = c.GetGraphic(pixel, System.Drawing.Color.Black, System.Drawing.Color.White, (System.Drawing.Bitmap)null, icon_size, icon_border, white_edge);
