@@ -58,7 +58,7 @@ namespace CYTELIO.DeviceHelper
                 if (resTxtList.Count() == 4)
                 {
                     double voltage = Math.Round(double.Parse(resTxtList[0]), 4);
-                    double current = Math.Round(double.Parse(resTxtList[1]), 4);
+                    double current = double.Parse(resTxtList[1]);
                     double resistance = Math.Round(double.Parse(resTxtList[2]), 4);
                     string status = resTxtList[3];
                     string[] temp = new string[2];

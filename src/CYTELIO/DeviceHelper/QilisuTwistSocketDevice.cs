@@ -74,8 +74,11 @@ namespace CYTELIO.DeviceHelper
 			}
             catch (Exception ex)
             {
-				// Any failure reconnects, which starts another reader thread.
-				Init();
+				// Any failure reconnects, which starts another reader thread; the abort of a closed device does not.
+				if (_flag != -999)
+				{
+					Init();
+				}
 				Log.WriteTextLog("测试异常，详情：" + ex.ToString());
 			}
 		}

@@ -70,7 +70,36 @@ namespace CYTELIO.DeviceHelper
             if (!_serialPort.IsOpen)
             {
                 _serialPort.Open();
+                PollOnMono(_serialPort, DataReceived);
             }
+        }
+
+        /// <summary>
+        /// Mono 的 SerialPort 从不触发 DataReceived：在 Mono 上轮询 BytesToRead，有数据时调用同一个处理方法
+        /// </summary>
+        public static void PollOnMono(SerialPort port, SerialDataReceivedEventHandler received)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (port.IsOpen)
+                    {
+                        if (port.BytesToRead > 0)
+                        {
+                            received(port, null);
+                        }
+                        System.Threading.Thread.Sleep(20);
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
         }
 
         
