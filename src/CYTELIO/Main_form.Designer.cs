@@ -38,6 +38,7 @@ namespace CYTELIO
             this.mp4上传ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.文档播放ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SOP客户端电脑设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ESOP看板界面ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -181,7 +182,8 @@ namespace CYTELIO
             this.SOPToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mp4上传ToolStripMenuItem,
             this.文档播放ToolStripMenuItem,
-            this.SOP客户端电脑设置ToolStripMenuItem});
+            this.SOP客户端电脑设置ToolStripMenuItem,
+            this.ESOP看板界面ToolStripMenuItem});
             this.SOPToolStripMenuItem.Name = "SOPToolStripMenuItem";
             this.SOPToolStripMenuItem.Text = "SOP";
             // 
@@ -202,6 +204,12 @@ namespace CYTELIO
             this.SOP客户端电脑设置ToolStripMenuItem.Name = "SOP客户端电脑设置ToolStripMenuItem";
             this.SOP客户端电脑设置ToolStripMenuItem.Text = "SOP客户端电脑设置";
             this.SOP客户端电脑设置ToolStripMenuItem.Click += new System.EventHandler(this.SOP客户端电脑设置ToolStripMenuItem_Click);
+            // 
+            // ESOP看板界面ToolStripMenuItem
+            // 
+            this.ESOP看板界面ToolStripMenuItem.Name = "ESOP看板界面ToolStripMenuItem";
+            this.ESOP看板界面ToolStripMenuItem.Text = "ESOP看板界面";
+            this.ESOP看板界面ToolStripMenuItem.Click += new System.EventHandler(this.ESOP看板界面ToolStripMenuItem_Click);
             // 
             // Main_form
             // 
@@ -244,5 +252,6 @@ namespace CYTELIO
         private System.Windows.Forms.ToolStripMenuItem mp4上传ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 文档播放ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SOP客户端电脑设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ESOP看板界面ToolStripMenuItem;
     }
 }

@@ -161,7 +161,12 @@ namespace CYTELIO
 
         private void SOP客户端电脑设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            //Open(new Sop_Pc_Info_frm());
+            Open(new Sop_Pc_Info_frm());
+        }
+
+        private void ESOP看板界面ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Open(new ModuleBoxAuto_frm_antd { WindowState = FormWindowState.Maximized });
         }
     }
 }
