@@ -45,6 +45,7 @@ namespace CYTELIO
             this.审批ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.设备ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.保养结果ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ESOP看板界面ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -191,7 +192,8 @@ namespace CYTELIO
             this.SOPToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mp4上传ToolStripMenuItem,
             this.文档播放ToolStripMenuItem,
-            this.SOP客户端电脑设置ToolStripMenuItem});
+            this.SOP客户端电脑设置ToolStripMenuItem,
+            this.ESOP看板界面ToolStripMenuItem});
             this.SOPToolStripMenuItem.Name = "SOPToolStripMenuItem";
             this.SOPToolStripMenuItem.Text = "SOP";
             // 
@@ -257,6 +259,11 @@ namespace CYTELIO
             this.保养结果ToolStripMenuItem.Name = "保养结果ToolStripMenuItem";
             this.保养结果ToolStripMenuItem.Text = "保养结果";
             this.保养结果ToolStripMenuItem.Click += new System.EventHandler(this.保养结果ToolStripMenuItem_Click);
+            // ESOP看板界面ToolStripMenuItem
+            // 
+            this.ESOP看板界面ToolStripMenuItem.Name = "ESOP看板界面ToolStripMenuItem";
+            this.ESOP看板界面ToolStripMenuItem.Text = "ESOP看板界面";
+            this.ESOP看板界面ToolStripMenuItem.Click += new System.EventHandler(this.ESOP看板界面ToolStripMenuItem_Click);
             // 
             // Main_form
             // 
@@ -306,5 +313,6 @@ namespace CYTELIO
         private System.Windows.Forms.ToolStripMenuItem 审批ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 设备ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 保养结果ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ESOP看板界面ToolStripMenuItem;
     }
 }
