@@ -72,30 +72,22 @@ namespace Sys.Common
         public static bool update_db(string tb, Dictionary<string, string> data, string constr, string wherestr)
         {
             string sql = "update [" + tb + "] set " + string.Join(",", data.Keys.Select((k, i) => "[" + k + "]=@p" + i)) + " where 1=1 " + wherestr;
-            try
-            {
-                using (SqlConnection conn = new SqlConnection(constr))
-                {
-                    conn.Open();
-                    Command(conn, null, sql, Params(data)).ExecuteNonQuery();
-                    return true;
-                }
-            }
-            catch (Exception ex)
-            {
-                Log.ExceptionTips(ex, 1);
-                return false;
-            }
+            return NonQuery(sql, Params(data), constr);
         }
 
         public static bool update(string sqlstr, string constr)
+        {
+            return NonQuery(sqlstr, new Dictionary<string, string>(), constr);
+        }
+
+        private static bool NonQuery(string sql, Dictionary<string, string> pars, string constr)
         {
             try
             {
                 using (SqlConnection conn = new SqlConnection(constr))
                 {
                     conn.Open();
-                    new SqlCommand(sqlstr, conn).ExecuteNonQuery();
+                    Command(conn, null, sql, pars).ExecuteNonQuery();
                     return true;
                 }
             }
