@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace CYTELIO
 {
     /// <summary>
-    /// 界面多语言翻译：按当前界面语言查 GlobalLanguageText，没有译文时原文不变
+    /// 界面多语言翻译：按当前界面语言的两字母代码（如 en、zh，即编辑界面保存的语言编码）查 GlobalLanguageText，没有译文时原文不变
     /// </summary>
     public static class GlobalTransHelper
     {
@@ -22,7 +22,7 @@ namespace CYTELIO
             {
                 return nullIfNone ? null : msg;
             }
-            string text = CacheHelper.GetGlobalText(CultureInfo.CurrentUICulture.Name, msg.Trim()).FirstOrDefault()?.LangText;
+            string text = CacheHelper.GetGlobalText(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, msg.Trim()).FirstOrDefault()?.LangText;
             return text ?? (nullIfNone ? null : msg);
         }
 
@@ -32,7 +32,7 @@ namespace CYTELIO
         public static void Trans(Form form)
         {
             Dictionary<string, string> texts = new Dictionary<string, string>();
-            foreach (var item in CacheHelper.GetGlobalText(CultureInfo.CurrentUICulture.Name))
+            foreach (var item in CacheHelper.GetGlobalText(CultureInfo.CurrentUICulture.TwoLetterISOLanguageName))
             {
                 texts[item.LangKey.Trim()] = item.LangText;
             }

@@ -17,6 +17,8 @@ namespace CYTELIO
 
         public void InitLog(InfoLog log)
         {
+            // 先取消选中再清空：Mono 的文本框清空时还会读选中的行，选中文字时会抛出异常
+            Select(0, 0);
             Clear();
             foreach (TextConfig item in log.Logs)
             {

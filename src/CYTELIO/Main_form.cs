@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq.Expressions;
 using System.Windows.Forms;
 using CYTELIO.Common;
 using CYTELIO.Forms.BaseInfo;
@@ -28,6 +29,19 @@ namespace CYTELIO
             return Interaction.InputBox(prompt, "MES系统", defaultValue).Trim();
         }
 
+        /// <summary>
+        /// 列表界面只打开存在的记录：找不到时提示“…不存在”，返回 null
+        /// </summary>
+        private static T Find<T>(Expression<Func<T, bool>> where, string what) where T : class
+        {
+            T row = FreesqlDBFunc.SqlService.Select<T>().Where(where).ToOne();
+            if (row == null)
+            {
+                GenericHelp.msgbox(what + "不存在");
+            }
+            return row;
+        }
+
         private void Open(Form form)
         {
             form.MdiParent = this;
@@ -52,12 +66,22 @@ namespace CYTELIO
         private void 质检标准ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string code = Ask("质检标准编码（不填为新增）");
+            if (code != "" && Find<QualityInspectionStandardInfo>(a => a.ISCode == code, "质检标准编码" + code) == null)
+            {
+                return;
+            }
             Open(new QCRule_Details_frm { Type = code == "" ? "Insert" : "Edit", ISCode = code });
         }
 
         private void 物料ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new Product_Info_New_Details_frm { edit_id = Ask("物料ID（不填为新增）"), productType = Ask("物料类型（YCL为原材料）") }.ShowDialog(this);
+            string id = Ask("物料ID（不填为新增）");
+            int.TryParse(id, out int productId);
+            if (id != "" && Find<global::Model.Product_Info>(a => a.id == productId, "物料ID" + id) == null)
+            {
+                return;
+            }
+            new Product_Info_New_Details_frm { edit_id = id, productType = Ask("物料类型（YCL为原材料）") }.ShowDialog(this);
         }
 
         private void OpenProductSet(string type)
@@ -142,7 +166,12 @@ namespace CYTELIO
 
         private void 电芯OCV详细信息ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowDetail(new Ocv_Info_Details_frm { edit = AskEdit("OCV记录ID（不填为新增）") }, "OCV记录", ref DelegateHelper.Instance.OcvTestDataGridViewRefresh);
+            int edit = AskEdit("OCV记录ID（不填为新增）");
+            if (edit != 0 && Find<OcvInfo>(a => a.id == edit, "OCV记录ID" + edit) == null)
+            {
+                return;
+            }
+            ShowDetail(new Ocv_Info_Details_frm { edit = edit }, "OCV记录", ref DelegateHelper.Instance.OcvTestDataGridViewRefresh);
         }
 
         private void OCV合格率统计ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -157,7 +186,13 @@ namespace CYTELIO
 
         private void 模组电芯详情ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowDetail(new CellStacking_List_Details_frm { edit = AskEdit("模组记录ID（不填为新增，负数为查看）") }, "模组记录", ref DelegateHelper.Instance.StackingDataGridViewRefresh);
+            int edit = AskEdit("模组记录ID（不填为新增，负数为查看）");
+            int id = Math.Abs(edit);
+            if (edit != 0 && Find<CellStackingInfo>(a => a.id == id, "模组记录ID" + id) == null)
+            {
+                return;
+            }
+            ShowDetail(new CellStacking_List_Details_frm { edit = edit }, "模组记录", ref DelegateHelper.Instance.StackingDataGridViewRefresh);
         }
 
         private void mp4上传ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -188,13 +223,8 @@ namespace CYTELIO
         private void 检验单打印ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string qualityID = Ask("质检单号");
-            if (qualityID == "")
+            if (qualityID == "" || Find<QualityTestingInfo>(a => a.QualityID == qualityID, "质检单号" + qualityID) == null)
             {
-                return;
-            }
-            if (Func.FreesqlDB.FreesqlDBFunc.SqlService.Select<global::Models.Model.QualityTestingInfo>().Where(a => a.QualityID == qualityID).ToOne() == null)
-            {
-                GenericHelp.msgbox("质检单号" + qualityID + "不存在");
                 return;
             }
             new PrintForm().PrintContent(qualityID, Ask("标题（如 来料检验单）", "检验单"));
@@ -224,8 +254,14 @@ namespace CYTELIO
             FunctionMatchWorkflow_Detail_frm form = new FunctionMatchWorkflow_Detail_frm { RightKey = key };
             if (key != RightKey.Create)
             {
-                form.FK_FunctionCode = Ask("功能编码");
-                form.FK_FunctionId = AskEdit("绑定记录ID");
+                string code = Ask("功能编码");
+                Workflow_Function bind = code == "" ? null : Find<Workflow_Function>(t => t.FunctionCode == code, "功能编码" + code);
+                if (bind == null)
+                {
+                    return;
+                }
+                form.FK_FunctionCode = code;
+                form.FK_FunctionId = bind.Id;
             }
             form.ShowDialog(this);
         }
@@ -270,8 +306,12 @@ namespace CYTELIO
         private void 保养结果ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int id = AskEdit("保养结果ID");
+            if (id <= 0 || Find<Device_Plan_Result>(a => a.Id == id, "保养结果ID" + id) == null)
+            {
+                return;
+            }
             RightKey key = AskRightKey("操作（修改为结果录入，或查看）", "修改");
-            if (id > 0 && key != RightKey.None)
+            if (key != RightKey.None)
             {
                 new DevicePlanResultDetail_frm("", id, key).ShowDialog(this);
             }

@@ -10,15 +10,16 @@ namespace Sys.Common
     public static class Password
     {
         /// <summary>
-        /// 读取保存的激活码；ActiveState 为 0，Tips 说明原因
+        /// 读取保存的激活码；没有激活码时 ActiveState 为 2，激活码不通过时为 3，Tips 说明原因
         /// </summary>
         public static Dictionary<string, string> MesLicence(string constr)
         {
             DataTable dt = SqlClient.get_datatable("select top 1 KeyValue from SYS_EMPOWER order by Id desc", constr);
+            bool noKey = dt.Rows.Count == 0;
             return new Dictionary<string, string>
             {
-                { "ActiveState", "0" },
-                { "Tips", dt.Rows.Count == 0 ? "系统未激活：没有保存的激活码" : "系统未激活：激活码无效" }
+                { "ActiveState", noKey ? "2" : "3" },
+                { "Tips", noKey ? "系统未激活：没有保存的激活码" : "系统未激活：激活码无效" }
             };
         }
 

@@ -426,6 +426,7 @@ namespace CYTELIO
                     QcDetailDataTable.Rows.Remove(QcDetailDataTable.Rows[i]);
                 }
             }
+            Renumber();
             bind();
             Init();
         }
@@ -586,14 +587,21 @@ namespace CYTELIO
             if (indexOfItemUnderMouseToDrag < indexOfItemUnderMouseToDrop)
                 indexOfItemUnderMouseToDrop--;
             QcDetailDataTable.Rows.InsertAt(row, indexOfItemUnderMouseToDrop);
-            // 顺序 is renumbered 1..n after every move, so the saved SNO values follow the on-screen
-            // order.
+            Renumber();
+            bind();
+
+        }
+
+        /// <summary>
+        /// 顺序 is renumbered 1..n after every move or delete, so the saved SNO values follow the
+        /// on-screen order and a new item's number is never taken.
+        /// </summary>
+        private void Renumber()
+        {
             for (int i = 0; i < QcDetailDataTable.Rows.Count; i++)
             {
                 QcDetailDataTable.Rows[i]["顺序"] = i + 1;
             }
-            bind();
-
         }
 
         private void dataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)

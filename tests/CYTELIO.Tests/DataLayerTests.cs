@@ -100,13 +100,24 @@ namespace CYTELIO.Tests
         }
 
         [Fact]
-        public void TheLicenceRefusesAStoredKey()
+        public void TheLicenceAsksForAKeyAndRefusesTheKeyTyped()
         {
             M_XPar xpar = new M_XPar();
-            Assert.True(xpar.UpdateEmpowerActivation(TestEnv.Unique("KEY-")));
+            new PublicModelTables("SYS_EMPOWER").delete(" and Id>0");
             Dictionary<string, string> licence = xpar.Licence();
-            Assert.Equal("0", licence["ActiveState"]);
-            Assert.Contains("激活码无效", licence["Tips"]);
+            Assert.Equal("2", licence["ActiveState"]);
+            Assert.Equal("系统未激活：没有保存的激活码", licence["Tips"]);
+
+            // the activation dialog stores the key, checks it again and shows why it is refused (it is never shown
+            // here: closing it ends the process)
+            Tips_frm tips = new Tips_frm();
+            string key = TestEnv.Unique("KEY-");
+            TestEnv.Field<TextBox>(tips, "TB_key").Text = key;
+            TestEnv.Click(tips, "BTN_active_Click");
+            Assert.Equal("系统未激活：激活码无效", TestEnv.Messages.Last());
+            Assert.False(TestEnv.Field<bool>(tips, "actived"));
+            Assert.True(new PublicModelTables("SYS_EMPOWER").check_exist(" and KeyValue='" + key + "'"));
+            Assert.Equal("3", xpar.Licence()["ActiveState"]);
         }
 
         [Fact]

@@ -12,11 +12,15 @@ namespace CYTELIO.Tests
 {
     /// <summary>
     /// What the tests share: the database connection and login the start would set up, unique codes,
-    /// calling a screen's private handlers, and message boxes answered and recorded instead of waiting for a click.
+    /// calling a screen's private handlers, and message boxes and input boxes answered and recorded instead of waiting for a click.
     /// </summary>
     public static class TestEnv
     {
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>
+        /// Answers typed into Main_form's input boxes (Interaction.InputBox), in turn; an empty answer once they run out.
+        /// </summary>
+        public static readonly Queue<string> Inputs = new Queue<string>();
         public static DialogResult Answer = DialogResult.Yes;
         [ThreadStatic]
         private static Timer timer;
@@ -32,6 +36,7 @@ namespace CYTELIO.Tests
             GenericHelp.UserCode = "admin";
             GenericHelp.UserName = "管理员";
             Messages.Clear();
+            Inputs.Clear();
             Answer = DialogResult.Yes;
             if (timer == null)
             {
@@ -50,6 +55,11 @@ namespace CYTELIO.Tests
                     Messages.Add(Field<string>(form, "msgbox_text")?.Trim());
                     form.DialogResult = Answer;
                     form.Close();
+                }
+                else if (form.GetType() == typeof(Form) && form.Modal && form.AcceptButton != null)
+                {
+                    form.Controls.OfType<TextBox>().Single().Text = Inputs.Count > 0 ? Inputs.Dequeue() : "";
+                    form.AcceptButton.PerformClick();
                 }
             }
         }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace CYTELIO.Tests
 {
-    public class Issue10Tests
+    public class HelperTests
     {
         private const string Echo = "http://127.0.0.1:8099/api/echo";
 

@@ -12,7 +12,7 @@ namespace CYTELIO.Tests
     /// <summary>
     /// Serial-number rules, code compositions, quality standards and the numbering they rest on.
     /// </summary>
-    public class Issue4Tests
+    public class CodeRuleTests
     {
         private static T Ctl<T>(object form, string name)
         {
@@ -307,11 +307,15 @@ namespace CYTELIO.Tests
             var edit = Standard("Edit", code, null);
             Assert.Equal(name, Ctl<TextBox>(edit, "Txt_ISName").Text);
             Ctl<TextBox>(edit, "Txt_Remark").Text = "改版";
+            // after 删除此项 the items are numbered 1..n, so the next one added takes a number of its own
+            DataGridView grid = Ctl<DataGridView>(edit, "dataGridView1");
+            grid.CurrentCell = grid.Rows[1].Cells["顺序"];
+            TestEnv.Click(edit, "删除ToolStripMenuItem_Click");
             Item(edit, "重量", "≤5kg");
             TestEnv.Click(edit, "Btn_Insert_Click");
             Assert.Equal("操作成功", Last);
             Assert.Equal("改版", new PublicModelTables("QualityInspectionStandardInfo").get_item(" and ISCode='" + code + "'")["Remark"]);
-            Assert.Equal(new[] { 1, 2, 3, 4 }, Details(code).Rows.Cast<DataRow>().Select(r => (int)r["SNO"]));
+            Assert.Equal(new[] { "1外观", "2内阻", "3重量" }, Details(code).Rows.Cast<DataRow>().Select(r => r["SNO"] + "" + r["ItemName"]));
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace CYTELIO.Tests
     /// <summary>
     /// Materials, collection items, translations, SOP videos and documents, and FTP.
     /// </summary>
-    public class Issue6Tests
+    public class ProductAndSopTests
     {
         private static int Insert(string table, params string[] pairs)
         {
@@ -178,18 +178,19 @@ namespace CYTELIO.Tests
         public void TranslationIsAddedEditedCheckedAndShownOnTheNextScreen()
         {
             TestEnv.Init();
+            // saved under the screen's own language code (en), shown under the English UI culture (en-US)
             var add = new GlobalLanguageText_edit_frm();
             add.Show();
-            Ctl<TextBox>(add, "TB_LangCode").Text = "fr-FR";
+            Assert.Equal("en", Ctl<TextBox>(add, "TB_LangCode").Text);
             Ctl<TextBox>(add, "TB_LangText").Text = "Code langue :";
             TestEnv.Click(add, "Btn_Save_Click");
             Assert.Equal("Key值不能为空", TestEnv.Messages.Last());
-            new PublicModelTables("GlobalLanguageText").delete(" and LangCode='fr-FR' and LangKey=N'语言编码：'");
+            new PublicModelTables("GlobalLanguageText").delete(" and LangCode='en' and LangKey=N'语言编码：'");
             Ctl<TextBox>(add, "TB_LangKey").Text = "语言编码：";
             TestEnv.Click(add, "Btn_Save_Click");
             Assert.Equal("新增成功", TestEnv.Messages.Last());
 
-            string id = Rows("GlobalLanguageText", " and LangCode='fr-FR' and LangKey=N'语言编码：'").Rows[0]["Id"].ToString();
+            string id = Rows("GlobalLanguageText", " and LangCode='en' and LangKey=N'语言编码：'").Rows[0]["Id"].ToString();
             var edit = new GlobalLanguageText_edit_frm { ID = id };
             edit.Show();
             Assert.Equal("语言编码：", Ctl<TextBox>(edit, "TB_LangKey").Text);
@@ -201,7 +202,7 @@ namespace CYTELIO.Tests
             Assert.Equal("数据已被删除", TestEnv.Messages.Last());
 
             CultureInfo ui = Thread.CurrentThread.CurrentUICulture;
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr-FR");
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             try
             {
                 var next = new GlobalLanguageText_edit_frm();

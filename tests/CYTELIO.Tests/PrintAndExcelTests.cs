@@ -12,14 +12,14 @@ using Xunit;
 namespace CYTELIO.Tests
 {
     /// <summary>
-    /// Issue 9: the inspection sheet print (PrintForm → PPrintHelp → report engine), the Excel import calls of
+    /// The inspection sheet print (PrintForm → PPrintHelp → report engine), the Excel import calls of
     /// ExcelToObject on .xlsx and .xls, and the grid export through Excel.
     /// </summary>
-    public class Issue9Tests
+    public class PrintAndExcelTests
     {
         private static readonly string Dir = Path.Combine(Path.GetTempPath(), "cy9tests");
 
-        static Issue9Tests()
+        static PrintAndExcelTests()
         {
             // The program reads its grf/ and out_data/ from Application.StartupPath, which under the test runner is
             // the runner's folder: the build's copies beside the tests are placed there. ./Files/ is the working folder's.
@@ -37,7 +37,7 @@ namespace CYTELIO.Tests
             Directory.CreateDirectory(Dir);
         }
 
-        public Issue9Tests()
+        public PrintAndExcelTests()
         {
             TestEnv.Init();
         }

@@ -14,7 +14,7 @@ namespace CYTELIO.Tests
     /// <summary>
     /// Cell grades, OCV records and their statistics, raw cells, module stacking, capacity and the Excel export.
     /// </summary>
-    public class Issue5Tests
+    public class CellTests
     {
         private static T Ctl<T>(object form, string name)
         {

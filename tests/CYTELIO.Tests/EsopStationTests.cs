@@ -16,7 +16,7 @@ using Xunit;
 
 namespace CYTELIO.Tests
 {
-    public class Issue8Tests
+    public class EsopStationTests
     {
         private static string Dev(string name)
         {
@@ -351,11 +351,20 @@ namespace CYTELIO.Tests
                 reading("Torsion", "8.5");
                 reading("Leak", "0.0PA/S");
                 Assert.True(TestEnv.Field<Label>(f, "LB_Pass").Visible);
+                TestEnv.Click(f, "BTN_info_Click");
                 TestEnv.Field<AntdUI.Table>(f, "table_right_top").SelectedIndex = 1;
                 TestEnv.Click(f, "nGToolStripMenuItem_Click");
                 Assert.Equal(b + ":NG", Rows(f).Split(';')[1]);
                 Assert.False(TestEnv.Field<Label>(f, "LB_Pass").Visible);
                 Assert.Equal("9", Text(f, "L_ScanNum"));
+
+                // lines selected in the open log panel stay harmless when the next entry reloads it
+                var log = TestEnv.Field<InfoLogControlVerAntd>(f, "infoLogControlVerAntd1");
+                log.Focus();
+                log.Select(log.TextLength - 200, 150);
+                Application.DoEvents();
+                TestEnv.Click(f, "nGToolStripMenuItem_Click");
+                Assert.Equal(2, log.Lines.Count(l => l.EndsWith("判定不良")));
             }
             finally
             {

@@ -12,9 +12,9 @@ using Xunit;
 namespace CYTELIO.Tests
 {
     /// <summary>
-    /// Issue 7: function–workflow binding, approval of a bill in a two-node workflow, maintenance-plan results.
+    /// Function–workflow binding, approval of a bill in a two-node workflow, maintenance-plan results.
     /// </summary>
-    public class Issue7Tests
+    public class WorkflowTests
     {
         private static int Insert(string table, params string[] kv)
         {
@@ -64,17 +64,41 @@ namespace CYTELIO.Tests
             Assert.Equal(new object[] { "入库单" + f, wf1, "入库审批" + wf1, "admin" },
                 new[] { row["FunctionName"], row["WorkflowCode"], row["WorkflowName"], row["CreateUserId"] });
 
-            var edit = new FunctionMatchWorkflow_Detail_frm { RightKey = RightKey.Edit, FK_FunctionCode = f, FK_FunctionId = (int)row["Id"] };
-            edit.Show();
-            Assert.Equal(wf1, ((ComboboxItem)Ctl<MyComboBox>(edit, "cboWorkflow").SelectedItem).Value);
-            Pick(Ctl<MyComboBox>(edit, "cboWorkflow"), wf2);
-            TestEnv.Click(edit, "BtnSave_Click");
+            // 修改 from the menu asks only for the function code: an unknown one opens nothing, a bound one opens its row
+            var main = new Main_form();
+            foreach (string answer in new[] { "修改", f + "X", "修改", f })
+            {
+                TestEnv.Inputs.Enqueue(answer);
+            }
+            TestEnv.Click(main, "功能流程绑定ToolStripMenuItem_Click");
+            Assert.Equal("功能编码" + f + "X不存在", TestEnv.Messages.Last());
+            string loaded = null;
+            EventHandler rebind = null;
+            rebind = (s, e) =>
+            {
+                var edit = Application.OpenForms.OfType<FunctionMatchWorkflow_Detail_frm>().FirstOrDefault(x => x.Modal);
+                if (edit != null)
+                {
+                    Application.Idle -= rebind;
+                    loaded = ((ComboboxItem)Ctl<MyComboBox>(edit, "cboWorkflow").SelectedItem)?.Value;
+                    Pick(Ctl<MyComboBox>(edit, "cboWorkflow"), wf2);
+                    TestEnv.Click(edit, "BtnSave_Click");
+                    if (edit.DialogResult != DialogResult.OK)
+                    {
+                        edit.Close();
+                    }
+                }
+            };
+            Application.Idle += rebind;
+            TestEnv.Click(main, "功能流程绑定ToolStripMenuItem_Click");
+            Application.Idle -= rebind;
+            Assert.Equal(wf1, loaded);
             Assert.Equal("修改成功", TestEnv.Messages.Last());
             DataTable rows = Rows("Workflow_Function", " and FunctionCode='" + f + "'");
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal(wf2, rows.Rows[0]["WorkflowCode"]);
             add.Close();
-            edit.Close();
+            main.Close();
         }
 
         /// <summary>
