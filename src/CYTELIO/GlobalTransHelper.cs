@@ -53,7 +53,8 @@ namespace CYTELIO
         {
             foreach (Control control in controls)
             {
-                if (!(control is TextBox) && !(control is ComboBox))
+                // 浏览器控件的 Text 不能赋值（会抛出 NotSupportedException）
+                if (!(control is TextBox) && !(control is ComboBox) && !(control is WebBrowserBase))
                 {
                     control.Text = Lookup(texts, control.Text);
                 }

@@ -298,6 +298,11 @@ namespace CYTELIO
             Type type = bind == null ? null : typeof(Main_form).Assembly.GetType("CYTELIO." + bind.FunctionCode);
             if (type == typeof(QCRule_Details_frm))
             {
+                // 单据须存在；审批菜单显示这里的异常信息
+                if (FreesqlDBFunc.SqlService.Select<QualityInspectionStandardInfo>().Where(a => a.ISCode == billCode).ToOne() == null)
+                {
+                    throw new Exception("质检标准编码" + billCode + "不存在");
+                }
                 return new QCRule_Details_frm { Type = "Edit", ISCode = billCode };
             }
             return type != null && typeof(Form).IsAssignableFrom(type) ? (Form)Activator.CreateInstance(type) : new Form { Text = billCode };

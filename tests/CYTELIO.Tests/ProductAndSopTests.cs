@@ -210,6 +210,10 @@ namespace CYTELIO.Tests
                 Application.DoEvents();
                 Assert.Equal("Code de langue :", Ctl<Label>(next, "label1").Text);
                 next.Close();
+                // a screen with a browser opens translated too: a browser's text cannot be set
+                var document = new Word_Detail_frm { fileName = TestEnv.Unique("SOP"), minPage = 1, maxPage = 1 };
+                document.Show();
+                document.Close();
             }
             finally
             {

@@ -158,6 +158,7 @@ namespace CYTELIO.Tests
             Insert("Workflow_Function", "FunctionCode", "QCRule_Details_frm", "FunctionName", "质检标准", "WorkflowCode", wf);
             var billForm = Main_form.BillForm(wf, bill);
             Assert.Equal(bill, Assert.IsType<QCRule_Details_frm>(billForm).ISCode);
+            Assert.Equal("质检标准编码" + bill + "X不存在", Assert.ThrowsAny<Exception>(() => Main_form.BillForm(wf, bill + "X")).Message);
 
             Assert.Equal(DialogResult.Cancel, Approve(wf, bill, "admin", null, billForm));
             Assert.Equal("请选择审批结果", TestEnv.Messages.Last());
