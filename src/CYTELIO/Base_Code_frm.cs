@@ -204,6 +204,7 @@ namespace CYTELIO
 
         private void 修改此项ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             // "ID" is the display header mapped from id in bind(), so renaming that header breaks
             // the edit and delete lookups.
             string id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
@@ -255,12 +256,13 @@ namespace CYTELIO
 
         private void 禁用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             var dr = MessageBoxBingLing.Show(this, "确认要停用？", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             if (dr == DialogResult.Yes)
             {
                 string id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
                 Dictionary<string, string> dic = new Dictionary<string, string>();
-                dic.Add("ProductState", "0");
+                dic.Add("ISRUNNING", "0");
                 if (m_RUL_Sequence.update_db(dic, " and id='" + id + "'"))
                 {
                     bind();
@@ -276,12 +278,13 @@ namespace CYTELIO
 
         private void 启用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             var dr = MessageBoxBingLing.Show(this, "确认要启用？", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             if (dr == DialogResult.Yes)
             {
                 string id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
                 Dictionary<string, string> dic = new Dictionary<string, string>();
-                dic.Add("ProductState", "1");
+                dic.Add("ISRUNNING", "1");
                 if (m_RUL_Sequence.update_db(dic, " and id='" + id + "'"))
                 {
                     bind();
@@ -369,6 +372,7 @@ namespace CYTELIO
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
             var dr = MessageBoxBingLing.Show(this, "确认删除？", "此删除不可恢复", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             if (dr == DialogResult.Yes)

@@ -307,6 +307,7 @@ namespace CYTELIO
         private void button1_Click(object sender, EventArgs e)
         {
             List<string> id_list = new List<string>();
+            DataGridViewRow checked_row = null;
             for (int i = 0; i < this.dataGridView1.RowCount; i++)
             {
                 DataGridViewRow dgvRow = dataGridView1.Rows[i];
@@ -316,17 +317,17 @@ namespace CYTELIO
                     {
                         int index11 = dgvRow.Index;
                         id_list.Add(dataGridView1[1, index11].Value.ToString());
+                        checked_row = dgvRow;
                     }
                 }
 
             }
-            // Exactly one checked row is required. The short name is then read from the current
-            // row.
+            // Exactly one checked row is required. The short name is then read from that row.
             if (id_list.Count == 1)
             {
                 // The lookup by "物料编码简称" relies on format_dt naming the column after the
                 // dictionary value given in bind.
-                string code_name = this.dataGridView1.CurrentRow.Cells["物料编码简称"].Value.ToString();
+                string code_name = checked_row.Cells["物料编码简称"].Value.ToString();
                 CreateSerialNumber.InsertNumber(code_name, 1);
                 
             }

@@ -180,7 +180,7 @@ namespace CYTELIO
                          {
                              return new FileForPicView { FileUrl = i, FileName = System.IO.Path.GetFileName(new Uri(i).AbsolutePath) };
                          }).ToList() ?? new List<FileForPicView>();
-                         var imageManage_Frm = new ImageManage_frm();
+                         using var imageManage_Frm = new ImageManage_frm();
                          imageManage_Frm.files = files;
                          imageManage_Frm.ShowDialog();
                          // 保存修改
@@ -250,7 +250,16 @@ namespace CYTELIO
             btn_confirm.Enabled = false;////保存按钮禁用，防止待会重复
             _Main = getBindDic();
             _details=getBindDetails();
-            confirm();
+            try
+            {
+                confirm();
+            }
+            catch (Exception ex)
+            {
+                // A failed save is rolled back; the button comes back so that the user can retry.
+                btn_confirm.Enabled = true;
+                GenericHelp.msgbox("保存失败：" + ex.Message);
+            }
         }
 
         private void confirm()

@@ -173,6 +173,10 @@ namespace CYTELIO
                 }
                 if (RightKey == RightKey.Edit)
                 {
+                    // An edit keeps the mapping's creator and creation time.
+                    item.Remove("CreateUserId");
+                    item.Remove("CreateUserName");
+                    item.Remove("CreateDateTime");
                     // The row is found by the code it was opened with, so picking another function
                     // rewrites that same row.
                     if (_db.update_db(_tb, item, " and FunctionCode='"+SqlText(FK_FunctionCode)+"'"))

@@ -88,7 +88,7 @@ namespace CYTELIO
 
                     }
 
-                    Console.ReadKey();
+                    GenericHelp.msgbox(connectMySQL ? "上传成功!" : "上传失败!");
                 }
             }
         }
@@ -284,6 +284,11 @@ namespace CYTELIO
                 // Failures inside the try are reported as false rather than thrown.
                 return false;
             }
+            finally
+            {
+                r.Close();
+                client.Dispose();
+            }
         }
         // FTP上传
         private void btn_upload_Click(object sender, EventArgs e)
@@ -391,15 +396,15 @@ namespace CYTELIO
                 GenericHelp.msgbox("请选择文件!");
                 return;
             }
-            string srcFile = txtFilePath.Text;//本地图片地址
+            string srcFile = dirPath;//本地图片地址
             // Mixes a forward slash after the day folder with backslashes in IISPATH; Windows
             // paths accept both.
             string dstFile = IISPATH + dt + "/" + id + ".mp4";//服务器图片地址
                                                               //文件名称修改为当前时间
             try
             {
-                // File.Copy without overwrite throws if dstFile exists, and the empty catch then
-                // ends without a message.
+                // File.Copy without overwrite throws if dstFile exists, and the catch then reports
+                // the failure.
                 System.IO.File.Copy(srcFile, dstFile);
                 string file_name = srcFile.Substring(srcFile.LastIndexOf("\\") + 1).Replace(".jpg", "").Replace(".png", "");//截取滑杆（\）后面的值，不取后缀
                 Dictionary<string, string> pairs = new Dictionary<string, string>();
@@ -419,10 +424,14 @@ namespace CYTELIO
                     myRefresh();
                     this.Close();
                 }
-                GenericHelp.msgbox("上传成功!");
+                else
+                {
+                    GenericHelp.msgbox("上传失败!");
+                }
             }
             catch (Exception ex)
             {
+                GenericHelp.msgbox("上传失败!");
             }
         }
     }

@@ -29,10 +29,11 @@ namespace CYTELIO
         {
             var unitDatatable = CacheHelper.GetDic("ProductUnit", "", "").OrderBy(t => t.Sort).ToDataTable();
             this.CB_Unit.DataSource = unitDatatable;
-            // No unit is preselected, so the unit check on save forces a choice.
-            this.CB_Unit.SelectedIndex = -1;
             this.CB_Unit.DisplayMember = "Name";
             this.CB_Unit.ValueMember = "Value";
+            // No unit is preselected, so the unit check on save forces a choice. This comes after
+            // the members, because setting them selects the first row again.
+            this.CB_Unit.SelectedIndex = -1;
             // Checking a radio button here fires RB_CheckedChanged, which sets type and typeName
             // and loads the category list. "YCL" locks the form to raw material; any other value
             // starts on finished goods and leaves semi-finished selectable.
@@ -130,7 +131,8 @@ namespace CYTELIO
             }
 
             // The same map is used for both insert and update. ProductCode is added only on
-            // insert, so an edit never changes the stored code.
+            // insert, so an edit never changes the stored code; an edit drops the creation time
+            // and creator, so they keep their stored values.
             Dictionary<string, string> keyValues = new Dictionary<string, string>() {
                     { "ProductName", T_ProductName.Text },
                     { "ProductTypes", type },
@@ -176,6 +178,9 @@ namespace CYTELIO
             }
             else
             {
+                keyValues.Remove("CreateTime");
+                keyValues.Remove("UserID");
+                keyValues.Remove("UserName");
                 if (m_Product_Info.update_db(keyValues, " and id='" + edit_id.Replace("'", "''") + "'"))
                 {
                     this.Close();
@@ -223,11 +228,11 @@ namespace CYTELIO
             //加载物料类型
             var dtList = m_ProductCatagory.get_list(where, " order by CatagoryId", 0);
             this.CB_ProductCatagory.DataSource = dtList;
+            this.CB_ProductCatagory.DisplayMember = "CatagoryName";
+            this.CB_ProductCatagory.ValueMember = "CatagoryCode";
             // No category is preselected, so the required-category check makes the user choose
             // one.
             this.CB_ProductCatagory.SelectedIndex = -1;
-            this.CB_ProductCatagory.DisplayMember = "CatagoryName";
-            this.CB_ProductCatagory.ValueMember = "CatagoryCode";
 
         }
     }

@@ -40,11 +40,11 @@ namespace CYTELIO
             System.Data.DataTable dt = new System.Data.DataTable();
             dt = m_InspecStandardType.get_list("", "order by ISTypeId desc", 100);
             CB_ISType.DataSource = dt;
+            CB_ISType.DisplayMember = "ISTypeName";
+            CB_ISType.ValueMember = "ISTypeId";
             // SelectedIndex is -1 so no type is preselected. In insert mode the user has to pick
             // one before saving.
             CB_ISType.SelectedIndex = -1;
-            CB_ISType.DisplayMember = "ISTypeName";
-            CB_ISType.ValueMember = "ISTypeId";
             QcDetailDataTable.Columns.Add(new DataColumn("顺序", typeof(string)));
             QcDetailDataTable.Columns.Add(new DataColumn("检测项目", typeof(string)));
             QcDetailDataTable.Columns.Add(new DataColumn("检测类型", typeof(string)));
@@ -181,6 +181,11 @@ namespace CYTELIO
 
         private void Btn_Insert_Click(object sender, EventArgs e)
         {
+            if (CB_ISType.SelectedValue == null)
+            {
+                GenericHelp.msgbox("请选择检验类型");
+                return;
+            }
             // At least one detail row is required before anything is written.
             if (QcDetailDataTable.Rows.Count > 0)
             {
@@ -390,6 +395,7 @@ namespace CYTELIO
 
         private void 修改ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             Sn = dataGridView1.CurrentRow.Cells["顺序"].Value.ToString();
             Txt_ItemName.Text = dataGridView1.CurrentRow.Cells["检测项目"].Value.ToString();
             if (dataGridView1.CurrentRow.Cells["检测类型"].Value.ToString() == "文本")
@@ -418,6 +424,7 @@ namespace CYTELIO
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string sn = dataGridView1.CurrentRow.Cells["顺序"].Value.ToString();
             for (int i = 0; i < QcDetailDataTable.Rows.Count; i++)
             {

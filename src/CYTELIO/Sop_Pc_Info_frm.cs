@@ -178,6 +178,7 @@ namespace CYTELIO
         /// <param name="e"></param>
         private void 修改此项ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
             Dictionary<string, string> ls = m_sop_pc_info.get_item("and id='" + id + "'", 0);
             if (ls.Count > 0)
@@ -205,10 +206,12 @@ namespace CYTELIO
         /// <param name="e"></param>
         private void 删除此项ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
             if (MessageBoxBingLing.Show(this, "确认删除？", "此删除不可恢复", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 m_sop_pc_info.delete_item(id);
+                m_SOP_PC_Detail.ExecuteSqlTran(new Dictionary<string, Dictionary<string, string>> { { "DELETE SOP_PC_Detail WHERE m_id=@m_id", new Dictionary<string, string> { { "@m_id", id } } } });
                 bind();
                 init();
             }
@@ -252,6 +255,7 @@ namespace CYTELIO
 
         private void 绑定设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
             Dictionary<string, string> em = m_sop_pc_info.get_item("and id='" + id + "'", 0);
             var f = new Sop_Pc_Dtail() { MdiParent = GenericHelp.main_form, m_id = id, m_line_no = em["line_no"] };

@@ -16,8 +16,9 @@ namespace CYTELIO
         {
             InitializeComponent();
             timer1 = new System.Timers.Timer();
-            // Elapsed runs on a thread-pool thread; turning off cross-thread checks lets
-            // Timer1_Elapsed call webBrowser1 from there.
+            // Elapsed is raised on the form's own thread through SynchronizingObject, so
+            // Timer1_Elapsed may call webBrowser1.
+            timer1.SynchronizingObject = this;
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -57,8 +58,10 @@ namespace CYTELIO
 
         private void word_detail_frm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Detaching the handler stops page changes once the form starts closing.
+            // Detaching the handler and disposing the timer stop page changes once the form starts
+            // closing.
             timer1.Elapsed -= new System.Timers.ElapsedEventHandler(Timer1_Elapsed);
+            timer1.Dispose();
         }
     }
 }

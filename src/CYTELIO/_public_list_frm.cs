@@ -28,7 +28,6 @@ namespace CYTELIO
         public _public_list_frm()
         {
             InitializeComponent();
-            MessageBox.Show("父类构造函数");
         }
         #endregion
         

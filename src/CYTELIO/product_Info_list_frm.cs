@@ -277,6 +277,7 @@ namespace CYTELIO
 
         private void 修改此项ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string Id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
             Dictionary<string, string> fdata = tables.get_item(" and id='" + Id + "'");            
             if (fdata.Count > 0)
@@ -319,6 +320,7 @@ namespace CYTELIO
 
         private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string Id = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
             if (MessageBoxBingLing.Show(this, "确认删除？", "此删除不可恢复", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {

@@ -97,8 +97,17 @@ namespace CYTELIO.Tests
             Assert.Equal("1", rule["NowSeqValue"]);
 
             grid.CurrentCell = GridRow(form, "ID", rule["id"]).Cells["ID"];
+            TestEnv.Click(form, "禁用ToolStripMenuItem_Click");
+            Assert.Equal("停用成功", Last);
+            Assert.False((bool)Rows("RUL_Sequence", " and id=" + rule["id"]).Rows[0]["ISRUNNING"]);
+            grid.CurrentCell = GridRow(form, "ID", rule["id"]).Cells["ID"];
+            TestEnv.Click(form, "启用ToolStripMenuItem_Click");
+            Assert.True((bool)Rows("RUL_Sequence", " and id=" + rule["id"]).Rows[0]["ISRUNNING"]);
+
+            grid.CurrentCell = GridRow(form, "ID", rule["id"]).Cells["ID"];
             TestEnv.Click(form, "删除ToolStripMenuItem_Click");
             Assert.False(new M_RUL_Sequence().check_exist(" and id=" + rule["id"]));
+            TestEnv.ClickOnEmptyGrid(form, "修改此项ToolStripMenuItem_Click", "禁用ToolStripMenuItem_Click", "启用ToolStripMenuItem_Click", "删除ToolStripMenuItem_Click");
             form.Close();
         }
 
@@ -190,7 +199,7 @@ namespace CYTELIO.Tests
 
             DataGridViewRow row = GridRow(form, "物料编码简称", a + "x");
             row.Cells[0].Value = true;
-            grid.CurrentCell = row.Cells[1];
+            grid.CurrentCell = GridRow(form, "物料编码简称", b).Cells[1];
             TestEnv.Click(form, "button1_Click");
             TestEnv.Click(form, "button1_Click");
             DataTable issued = Rows("Serial_Number_Info", " and CodeName='" + a + "x'");
@@ -292,6 +301,12 @@ namespace CYTELIO.Tests
             Item(form, "电压", null, "3.2", "3.4");
             Item(form, "内阻", null, "0.1", "0.5");
             Assert.Equal(new[] { "1", "2", "3" }, Ctl<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["顺序"].Value.ToString()));
+            var blank = Standard("Insert", "", null);
+            Item(blank, "外观", "无划伤");
+            TestEnv.Click(blank, "Btn_Insert_Click");
+            Assert.Equal("请选择检验类型", Last);
+            TestEnv.ClickOnEmptyGrid(blank, "修改ToolStripMenuItem_Click", "删除ToolStripMenuItem_Click");
+            blank.Close();
             TestEnv.Click(form, "Btn_Insert_Click");
             Assert.Equal("操作成功", Last);
             Assert.True(form.IsDisposed);

@@ -150,6 +150,7 @@ namespace CYTELIO.Tests
             DataTable ports = Sop_Pc_Dtail.GetPorts(id);
             Assert.Equal("2:4546", string.Join(",", ports.Rows.Cast<DataRow>().Select(r => r["device_type"] + ":" + r["port"])));
             d.Close();
+            TestEnv.ClickOnEmptyGrid(list, "修改此项ToolStripMenuItem_Click", "删除此项ToolStripMenuItem_Click", "绑定设置ToolStripMenuItem_Click");
             list.Close();
         }
 

@@ -62,13 +62,19 @@ namespace CYTELIO.Tests
             {
                 var form = new Product_Info_New_Details_frm();
                 form.Show();
-                Ctl<ComboBox>(form, "CB_ProductCatagory").SelectedValue = cat;
                 Ctl<CheckBox>(form, "C_IsCode").Checked = true;
                 Ctl<TextBox>(form, "T_Specification").Text = "48V100Ah";
                 Ctl<DateTimePicker>(form, "DT_ValidDate").Value = new DateTime(2027, 6, 30);
                 TestEnv.Click(form, "Btn_Insert_Click");
                 Assert.Equal("请输入产品名称", TestEnv.Messages.Last());
                 Ctl<TextBox>(form, "T_ProductName").Text = "储能电池包" + n;
+                // neither the unit nor the category is chosen for the user
+                TestEnv.Click(form, "Btn_Insert_Click");
+                Assert.Equal("请选择计量单位", TestEnv.Messages.Last());
+                Ctl<ComboBox>(form, "CB_Unit").SelectedIndex = 0;
+                TestEnv.Click(form, "Btn_Insert_Click");
+                Assert.Equal("请选择物料类型", TestEnv.Messages.Last());
+                Ctl<ComboBox>(form, "CB_ProductCatagory").SelectedValue = cat;
                 TestEnv.Click(form, "Btn_Insert_Click");
                 Assert.True(form.IsDisposed);
             }
@@ -81,9 +87,11 @@ namespace CYTELIO.Tests
             Assert.Equal(code + "000001", Ctl<TextBox>(edit, "T_ProductCode").Text);
             Assert.Equal(new DateTime(2027, 6, 30), Ctl<DateTimePicker>(edit, "DT_ValidDate").Value.Date);
             Ctl<TextBox>(edit, "T_Specification").Text = "51.2V100Ah";
+            GenericHelp.UserName = "编辑员";
             TestEnv.Click(edit, "Btn_Insert_Click");
             DataRow row = Rows("Product_Info", " and id=" + rows.Rows[0]["id"]).Rows[0];
             Assert.Equal("51.2V100Ah", row["Specification"]);
+            Assert.Equal(new[] { rows.Rows[0]["CreateTime"], "管理员" }, new[] { row["CreateTime"], row["UserName"] });
             Assert.Equal(new DateTime(2027, 6, 30), row["ValidDate"]);
         }
 
@@ -150,7 +158,11 @@ namespace CYTELIO.Tests
             Assert.Equal("保存成功", TestEnv.Messages.Last());
             Assert.Equal("5", Rows("product_Info_set_list", " and Product_Info_id=" + productId + " and sort=2").Rows[0]["value"]);
             Assert.Equal(3, Rows("product_Info_set_list", " and Product_Info_id=" + productId).Rows.Count);
+            TestEnv.ClickOnEmptyGrid(form, "修改此项ToolStripMenuItem_Click", "删除ToolStripMenuItem_Click");
             form.Close();
+            // the list screens' base form opens without a message
+            new _public_list_frm().Dispose();
+            Assert.DoesNotContain("父类构造函数", TestEnv.Messages);
         }
 
         [Fact]
@@ -337,6 +349,7 @@ namespace CYTELIO.Tests
         {
             private readonly object host;
             public readonly List<string> Pages;
+            public static int LastThread;
 
             public NavigationRecorder(Type type, object host, List<string> pages) : base(type)
             {
@@ -356,6 +369,7 @@ namespace CYTELIO.Tests
                 else if (method.Name == "Go")
                 {
                     Pages.Add((string)call.Args[0]);
+                    LastThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
                 }
                 else if (host != null)
                 {
@@ -382,6 +396,16 @@ namespace CYTELIO.Tests
                 TestEnv.Call(form, "Timer1_Elapsed", null, null);
             }
             Assert.Equal(new[] { 2, 3, 4, 2, 3 }.Select(n => dir + n + ".html"), pages);
+
+            // the timer's own ticks turn the pages on the form's thread
+            var timer = Ctl<System.Timers.Timer>(form, "timer1");
+            timer.Interval = 50;
+            timer.Enabled = true;
+            for (DateTime end = DateTime.Now.AddSeconds(5); pages.Count == 5 && DateTime.Now < end;)
+            {
+                Application.DoEvents();
+            }
+            Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, NavigationRecorder.LastThread);
             form.Close();
         }
     }

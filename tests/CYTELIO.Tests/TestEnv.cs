@@ -80,6 +80,19 @@ namespace CYTELIO.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Empties the screen's dataGridView1, as a search without hits does, and picks each of the given menu items on it.
+        /// </summary>
+        public static void ClickOnEmptyGrid(Form form, params string[] handlers)
+        {
+            var grid = Field<DataGridView>(form, "dataGridView1");
+            grid.DataSource = ((System.Data.DataTable)grid.DataSource).Clone();
+            foreach (string handler in handlers)
+            {
+                Click(form, handler);
+            }
+        }
+
         public static T Field<T>(object target, string name)
         {
             for (Type t = target.GetType(); t != null; t = t.BaseType)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CYTELIO.Common;
 using CYTELIO.Forms.Workflow;
@@ -259,6 +260,15 @@ namespace CYTELIO.Tests
             DataRow row = Rows("Device_Plan_Result", " and Id=" + id).Rows[0];
             Assert.Equal(DBNull.Value, row["Result"]);
             Assert.Equal(DBNull.Value, row["ModifyTime"]);
+
+            // a save that the database refuses is reported and can be tried again
+            form.Show();
+            typeof(DevicePlanResultDetail_frm).GetField("_freeSql", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form,
+                new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.SqlServer, "Data Source=127.0.0.1,1;Connect Timeout=2;User ID=sa;Password=x").Build());
+            TestEnv.Click(form, "btn_confirm_Click");
+            Assert.StartsWith("保存失败", TestEnv.Messages.Last());
+            Assert.True(Ctl<Button>(form, "btn_confirm").Enabled);
+            form.Close();
         }
     }
 }
