@@ -147,10 +147,14 @@ namespace CYTELIO
             if (!string.IsNullOrEmpty(CB_Production.Text))
             {
                 // production holds the Production_Info rows that
-                // CB_Production_SelectedIndexChanged matched for the combo text; only the first
-                // row is used.
-                ColData_DeviceList.Add("ModelCode", production[0]["modelcode"].ToString());
-                ColData_DeviceList.Add("ProductCode", production[0]["ProductCode"].ToString());
+                // CB_Production_SelectedIndexChanged matched for the selected code; only the first
+                // row is used. A code written by hand at load (no longer in the list) selects
+                // nothing, so the stored model and product codes stay.
+                if (CB_Production.SelectedIndex != -1)
+                {
+                    ColData_DeviceList.Add("ModelCode", production[0]["modelcode"].ToString());
+                    ColData_DeviceList.Add("ProductCode", production[0]["ProductCode"].ToString());
+                }
                 ColData_DeviceList.Add("Production_Code", CB_Production.Text.Trim());
             }
             Dictionary<string, string> ColData_Details = new Dictionary<string, string>();
@@ -174,7 +178,11 @@ namespace CYTELIO
                 // together.
                 ColData_DeviceList.Add("CreationTime", creationTime.ToString());
 
-                m_CellStackingDetailed.insert_db(Details, out errText);
+                if (m_CellStackingDetailed.insert_db(Details, out errText) == 0)
+                {
+                    GenericHelp.msgbox("新增失败：" + errText);
+                    return;
+                }
                 int id = m_CellStackingInfo.insert_db(ColData_DeviceList);
                 // The success message, list refresh and close happen only when the header insert
                 // returns an ID above zero.
@@ -203,6 +211,12 @@ namespace CYTELIO
                             //消息传递刷新界面
                             DelegateHelper.Instance.OnStackingDataGridViewRefresh(ColData_DeviceList, edit, 2);
                             this.Close();
+                        }
+                        else
+                        {
+                            // The old cells are already deleted: they are written back as loaded.
+                            m_CellStackingDetailed.insert_db(DetailedTable.AsEnumerable().Select(r => new Dictionary<string, string> { { "ModuleBarCode", CellStacking["ModuleBarCode"] }, { "BarCode", r["BarCode"].ToString() }, { "CreationTime", CellStacking["CreationTime"] } }).ToList(), out _);
+                            GenericHelp.msgbox("修改失败：" + errText);
                         }
                     }
                 }
@@ -271,6 +285,7 @@ namespace CYTELIO
 
         private void 修改此项ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             // Only the sequence and barcode are remembered here; the change is applied when
             // Btn_SubmintCell is clicked.
             Sn = dataGridView1.CurrentRow.Cells["顺序"].Value.ToString();
@@ -281,6 +296,7 @@ namespace CYTELIO
 
         private void 删除此项ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string Sn = dataGridView1.CurrentRow.Cells["顺序"].Value.ToString();
             // Removes the row whose 顺序 matches, then renumbers every later row so 顺序 stays 1..n.
             // j-- revisits the index the next row shifted into. Deleting 2 from 1,2,3 leaves 1,2.

@@ -317,6 +317,7 @@ namespace CYTELIO
 
         private void 修改此项ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string code = dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
             edit_id = code;
             edit();
@@ -344,6 +345,7 @@ namespace CYTELIO
 
         private void 启用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             // The comparison uses the display text set in bind(). A row in use can be neither
             // enabled nor disabled.
             string zt = dataGridView1.CurrentRow.Cells["状态"].Value.ToString().Trim();
@@ -375,6 +377,7 @@ namespace CYTELIO
 
         private void 停用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
 
             string zt = dataGridView1.CurrentRow.Cells["状态"].Value.ToString().Trim();
             if (zt == "使用中")

@@ -385,6 +385,7 @@ namespace CYTELIO
 
         private void 修改此项ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             // The local shadows the field and is copied in at 348. edit_grade and edit_id must
             // both be set before edit(), because saving() relies on them.
             string edit_id = this.dataGridView1.CurrentRow.Cells["ID"].Value.ToString();
@@ -417,6 +418,7 @@ namespace CYTELIO
         /// </summary>
         private void 启用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string state = this.dataGridView1.CurrentRow.Cells["状态"].Value.ToString().Trim();
             if (state == "使用中")
             {
@@ -441,6 +443,7 @@ namespace CYTELIO
         /// </summary>
         private void 停用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (dataGridView1.CurrentRow == null) return;
             string state = this.dataGridView1.CurrentRow.Cells["状态"].Value.ToString().Trim();
             if (state == "使用中")
             {

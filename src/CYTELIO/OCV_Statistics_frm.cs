@@ -87,7 +87,7 @@ namespace CYTELIO
                     double Qualification_rate = 0;//合格率
                     double Defect_rate = 0;       //不良率
                    
-                    filter = " CreationTime>='" + BTime + "' and CreationTime<='" + DTime + "'";
+                    filter = " CreationTime>='" + BTime + "' and CreationTime<'" + DTime + "'";
                     DataRow[] dr = dt.Select(filter);//当前时间段的信息
 
                     //如果数据大于0,计算当天的合格率和不良率
@@ -155,9 +155,9 @@ namespace CYTELIO
                 // An interval of 1 gives every day its own X label.
                 chartArea.AxisX.Interval = 1;    //X轴显示的单位值
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                GenericHelp.msgbox("统计失败：" + ex.Message);
             }
         }
 

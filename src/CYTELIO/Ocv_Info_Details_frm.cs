@@ -74,6 +74,11 @@ namespace CYTELIO
                 GenericHelp.msgbox("测试结果不能为空");
                 return;
             }
+            if (production == null || production.Length == 0)
+            {
+                GenericHelp.msgbox("请选择工单");
+                return;
+            }
             Submit();
         }
 

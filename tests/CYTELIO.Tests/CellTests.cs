@@ -291,6 +291,8 @@ namespace CYTELIO.Tests
             {
                 Insert("OCVINFO", "BarCode", TestEnv.Unique("S"), "Gear", g.Item2, "CreationTime", day.AddDays(g.Item1).AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"));
             }
+            // a record at midnight belongs to the day that starts then, here the day after the range
+            Insert("OCVINFO", "BarCode", TestEnv.Unique("S"), "Gear", "1", "CreationTime", day.AddDays(4).ToString("yyyy-MM-dd HH:mm:ss"));
             var form = new OCV_Statistics_frm();
             form.Show();
             Ctl<DateTimePicker>(form, "TB_begin_time").Value = day;
@@ -363,6 +365,8 @@ namespace CYTELIO.Tests
             {
                 var form = new CellStacking_List_Details_frm();
                 form.Show();
+                TestEnv.Click(form, "修改此项ToolStripMenuItem_Click");
+                TestEnv.Click(form, "删除此项ToolStripMenuItem_Click");
                 Ctl<ComboBox>(form, "CB_Production").SelectedValue = order;
                 Set(form, "TB_ModuleBarCode", module, "TB_Pressure", "5", "TB_Length", "300");
                 TestEnv.Click(form, "button1_Click");
@@ -395,6 +399,15 @@ namespace CYTELIO.Tests
                 Assert.Equal(new[] { "C1", "C4" }.Select(c => module + c), Rows("CellStackingDetailed", " and ModuleBarCode='" + module + "'", "order by id").Rows.Cast<DataRow>().Select(r => r["BarCode"]));
                 Assert.Equal(6.0, Rows("CellStackingInfo", " and id=" + id).Rows[0]["Pressure"]);
                 Assert.Equal((id, 2), refreshed.Last());
+
+                // an order no longer listed is kept with the record's model
+                new PublicModelTables("CellStackingInfo").update_db(new Dictionary<string, string> { { "Production_Code", "GONE" } }, " and id=" + id);
+                form = new CellStacking_List_Details_frm { edit = id };
+                form.Show();
+                TestEnv.Click(form, "button1_Click");
+                Assert.Equal("修改成功", Last);
+                head = Rows("CellStackingInfo", " and id=" + id).Rows[0];
+                Assert.Equal((model, "GONE"), (head["ModelCode"], head["Production_Code"]));
 
                 form = new CellStacking_List_Details_frm { edit = -id };
                 form.Show();
