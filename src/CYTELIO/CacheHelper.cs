@@ -88,8 +88,9 @@ namespace CYTELIO
                 Console.WriteLine("从数据库中获取缓存" + (flag ? "成功" : "失败"));
             }
             // Every caller gets the same cached list, so changing its items changes the cache; the
-            // filters below build new lists and leave it untouched.
-            result = (List<SYS_DIC>)_cache.Get(key);
+            // filters below build new lists and leave it untouched. An entry that expired or was
+            // trimmed since the check above is read from the database instead.
+            result = (List<SYS_DIC>)_cache.Get(key) ?? GetDicSql();
             // Filter values are trimmed here, but the SQL path compares them untrimmed, so padded
             // input can match differently in the two modes.
             if (!string.IsNullOrWhiteSpace(GroupId))
@@ -143,7 +144,7 @@ namespace CYTELIO
                 flag = _cache.Contains(key) && list.Count > 0;
                 Console.WriteLine("从数据库中获取缓存" + (flag ? "成功" : "失败"));
             }
-            result = (List<GlobalLanguageText>)_cache.Get(key);
+            result = (List<GlobalLanguageText>)_cache.Get(key) ?? GetGlobalTextSql();
             // A blank langCode skips this filter and returns text for all languages.
             if (!string.IsNullOrWhiteSpace(langCode))
             {

@@ -21,6 +21,12 @@ namespace CYTELIO
         }
 
         /// <summary>
+        /// Adds @p0 to the count of row @p1 and gives the new count; the update holds the row
+        /// until the transaction commits.
+        /// </summary>
+        private const string AddNumber = "update Serial_Number_Info set Number=Number+@p0 where ID=@p1; select Number from Serial_Number_Info where ID=@p1";
+
+        /// <summary>
         /// 查询序列
         /// </summary>
         public static  List<string> InsertNumber(int num,string codeName, string code)
@@ -48,14 +54,15 @@ namespace CYTELIO
                 }
                 else
                 {
-                    // The third column must hold Number as an int, or the cast throws.
-                    m_num = (int)dt_Task_Plan.Rows[0][2];
-                    m_plan_list.Add("Number", (m_num + num).ToString());
                     string ID = dt_Task_Plan.Rows[0][0].ToString();
-                    if (!ModelOPer.update_db(m_plan_list, " and ID=" + ID))
+                    // The count is raised and read back in one transaction, so stations drawing at
+                    // the same time wait on the row and never get the same count.
+                    DataTable dt_Number = ModelOPer.get_sql_list(AddNumber, new Dictionary<string, string> { { "@p0", num.ToString() }, { "@p1", ID } });
+                    if (dt_Number.Rows.Count == 0)
                     {
                         return null;
                     }
+                    m_num = (int)dt_Number.Rows[0][0] - num;
                 }
                 // Numbering here starts at the stored count, so the first batch of a day begins at
                 // 0: stored 5, num 3 gives 0005, 0006, 0007.
@@ -100,13 +107,13 @@ namespace CYTELIO
                 }
                 else
                 {
-                    m_num = (int)dt_Task_Plan.Rows[0][2];
-                    m_plan_list.Add("Number", (m_num + num).ToString());
                     string ID = dt_Task_Plan.Rows[0][0].ToString();
-                    if (!modeloper_Compos.update_db(m_plan_list, " and ID=" + ID))
+                    DataTable dt_Number = modeloper_Compos.get_sql_list(AddNumber, new Dictionary<string, string> { { "@p0", num.ToString() }, { "@p1", ID } });
+                    if (dt_Number.Rows.Count == 0)
                     {
                         return null;
                     }
+                    m_num = (int)dt_Number.Rows[0][0] - num;
                 }
                 // Unlike the overload above, numbering starts one past the stored count: stored 5,
                 // num 3 gives 6, 7, 8.

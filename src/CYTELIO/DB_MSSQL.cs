@@ -69,6 +69,10 @@ namespace CYTELIO
             return SqlClient.get_datatable(sqlstr,GenericHelp.constr);
 
         }
+        public DataTable get_datatable(string sqlstr, Dictionary<string, string> pars)
+        {
+            return SqlClient.get_datatable(sqlstr, pars, GenericHelp.constr);
+        }
         public Dictionary<string, string> get_item(string sqlstr)
         {
             return SqlClient.get_item(sqlstr,GenericHelp.constr);

@@ -102,7 +102,17 @@ namespace CYTELIO
             OracleConnection Conn = new OracleConnection(constr);
             Conn.Open();
             OracleCommand cmd = new OracleCommand(sqlstr, Conn);
-            OracleDataReader sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            OracleDataReader sdr;
+            try
+            {
+                sdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                // 没有读取器时连接不会随它关闭，在这里关掉
+                Conn.Close();
+                throw;
+            }
             cmd.Dispose();
             return sdr;
         }

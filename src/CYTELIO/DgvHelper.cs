@@ -67,15 +67,13 @@ namespace CYTELIO
         /// <param name="width"></param>
         public static void AddSelectCol(this DataGridView dgv, int width = 50)
         {
-            using (DataGridViewCheckBoxColumn cbx = new DataGridViewCheckBoxColumn())
-            {
-                cbx.Width = width;
-                cbx.Name = "check";
-                dgv.Columns.Add(cbx);
-            }
+            DataGridViewCheckBoxColumn cbx = new DataGridViewCheckBoxColumn();
+            cbx.Width = width;
+            cbx.Name = "check";
+            dgv.Columns.Add(cbx);
             // The header cell's click sets column 0 in every row. It assumes this select column
             // sits at index 0, so it must be added before any other column, as DGVInit does.
-            using var checkHead = new DatagridViewCheckBoxHeaderCell() { Value = "" };
+            var checkHead = new DatagridViewCheckBoxHeaderCell() { Value = "" };
             checkHead.OnCheckBoxClicked += (bool? state) =>
             {
                 if (state.HasValue)
@@ -321,7 +319,7 @@ namespace CYTELIO
         public static (bool? excel, string msg) ExcelExport(this DataGridView dgv, string fileName = "导出数据.xlsx")
         {
             DataTable dt = dgv.ViewTable();
-            var sfd = new SaveFileDialog();
+            using var sfd = new SaveFileDialog();
             sfd.Filter = "Excel文件|*.xlsx";
             sfd.Title = "选择保存位置";
             sfd.FileName = fileName;
@@ -441,9 +439,8 @@ namespace CYTELIO
                         textBox.Text = value?.ToString();
                         break;
                     case CheckBox checkBox:
-                        // A non-bool value checks the box whenever it is not null. DBNull is not
-                        // null, so it also checks the box.
-                        checkBox.Checked = value is bool isChecked ? isChecked : (value != null);
+                        // A non-bool value checks the box unless it is null, DBNull or zero.
+                        checkBox.Checked = value is bool isChecked ? isChecked : (value != null && value != DBNull.Value && value.ToString() != "0");
                         break;
                     case MultiCombox multiCombox:
                         multiCombox.SetSelectValues(value?.ToString().Split(';').ToList());
@@ -728,6 +725,8 @@ namespace CYTELIO
         public static void ShowAsExpendDGV(this DataGridView dgv, string keyColName = "parentid")
         {
             dgv.AddExpendCol(keyColName);
+            // The three icons are made once per grid and shared by every formatting pass.
+            Bitmap fold = new Bitmap(Resources.fold, 30, 30), unfold = new Bitmap(Resources.unfold, 30, 30), blank = new Bitmap(30, 30);
             dgv.CellFormatting += new DataGridViewCellFormattingEventHandler((o, e) => {
                 if (dgv.Columns[e.ColumnIndex].Name == "icon")
                 {
@@ -739,19 +738,19 @@ namespace CYTELIO
                     // blank 30x30 image.
                     if (dataRow[keyColName].ToString() == "0")
                     {
-                        e.Value = new Bitmap(Resources.fold, 30, 30);
+                        e.Value = fold;
                         // Setting the row style inside CellFormatting is part of how header rows
-                        // get their background. Each pass also creates a new Bitmap.
+                        // get their background.
                         dgv.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.FromArgb(216, 229, 250);
                     }
                     else if (dataRow[keyColName].ToString() == "1")
                     {
-                        e.Value = new Bitmap(Resources.unfold, 30, 30);
+                        e.Value = unfold;
                         dgv.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.FromArgb(216, 229, 250);
                     }
                     else
                     {
-                        e.Value = new Bitmap(30, 30);
+                        e.Value = blank;
                         dgv.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
                     }
                     e.FormattingApplied = true;

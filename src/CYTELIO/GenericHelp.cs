@@ -574,9 +574,9 @@ namespace CYTELIO
             {
                 //隐藏列
                 columnName = dgv.Columns[i].Name;
-                // Checkbox-style columns are skipped by name, so header and data rows stay
-                // aligned. Every other grid column must also exist in the data table.
-                if (columnName == "cb_check" || columnName == "选择" || columnName == "check")
+                // Checkbox-style columns are skipped by name, and columns the data table lacks
+                // are skipped too, so header and data rows stay aligned.
+                if (columnName == "cb_check" || columnName == "选择" || columnName == "check" || !dt.Columns.Contains(columnName))
                 {
 
                 }
@@ -594,7 +594,7 @@ namespace CYTELIO
 
                     //遍历标头   
                     columnName = dgv.Columns[i].Name;
-                    if (columnName == "cb_check" || columnName == "选择" || columnName == "check")
+                    if (columnName == "cb_check" || columnName == "选择" || columnName == "check" || !dt.Columns.Contains(columnName))
                     {
 
                     }
@@ -1143,7 +1143,7 @@ namespace CYTELIO
             if (File.Exists(files))
             {
                 // Empty content means read. Any other content overwrites the file. A missing file
-                // is created empty and returns an empty string.
+                // is created with the content and returns an empty string.
                 if (string.IsNullOrEmpty(content))
                 {
                     // Reads and writes trim the names and join them with a backslash, unlike the
@@ -1161,7 +1161,7 @@ namespace CYTELIO
                 {
                     Directory.CreateDirectory(path);
                 }
-                File.WriteAllText(path.Trim() + "\\" + fileName.Trim(), "");
+                File.WriteAllText(path.Trim() + "\\" + fileName.Trim(), content);
             }
             return dataStr;
         }

@@ -48,8 +48,7 @@ namespace CYTELIO
                     streamWriter = File.AppendText(str);
 
                 }
-                streamWriter.WriteLine(stringBuilder.ToString());
-                streamWriter.Close();
+                using (streamWriter) streamWriter.WriteLine(stringBuilder.ToString());
             }
             catch (Exception ex)
             {
@@ -79,8 +78,7 @@ namespace CYTELIO
                     streamWriter = File.AppendText(str);
 
                 }
-                streamWriter.WriteLine(stringBuilder.ToString());
-                streamWriter.Close();
+                using (streamWriter) streamWriter.WriteLine(stringBuilder.ToString());
             }
 
         }

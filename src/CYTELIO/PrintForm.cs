@@ -67,8 +67,9 @@ namespace CYTELIO {
 			PrintModel pm7 = new PrintModel();
 			pm7.Key = "Parameter6";
 			// The stored QualityType is an ID; its display name comes from the inspection-standard
-			// table, with quotes doubled like the other keys.
-			pm7.Value = m_InspecStandard.get_item(" and ISTypeId='" + (dicMaster["QualityType"] ?? "").Replace("'", "''") + "'", 0)["ISTypeName"];
+			// table, with quotes doubled like the other keys; with no matching row it is a single
+			// space, like the order fields below.
+			pm7.Value = m_InspecStandard.get_item(" and ISTypeId='" + (dicMaster["QualityType"] ?? "").Replace("'", "''") + "'", 0).TryGetValue("ISTypeName", out string typeName) ? typeName : " ";
 			PrintModel pm8 = new PrintModel();
 			pm8.Key = "Parameter7";
 			pm8.Value = dicMaster["ISName"].ToString();

@@ -32,9 +32,15 @@ namespace CYTELIO
             }
             else
             {
-                // The count is raised in memory, then only the NumBerValue column is written back.
-                model.NumBerValue = model.NumBerValue + 1;
-                row = _freeSql.Update<XPar>().SetSource(model).UpdateColumns(t => new { t.NumBerValue }).ExecuteAffrows();
+                // In one transaction the row is locked by writing its Types back unchanged, the
+                // count is read again and raised by one, then only the NumBerValue column is
+                // written back, so clients asking at the same time wait and never get the same count.
+                _freeSql.Transaction(() =>
+                {
+                    _freeSql.Update<XPar>().SetSource(model).UpdateColumns(t => new { t.Types }).ExecuteAffrows();
+                    model.NumBerValue = _freeSql.Select<XPar>().Where(t => t.Id == model.Id).First().NumBerValue + 1;
+                    row = _freeSql.Update<XPar>().SetSource(model).UpdateColumns(t => new { t.NumBerValue }).ExecuteAffrows();
+                });
             }
             // Type "BX", count 42 and padleft 6 give "BX" + year + "000042"; PadLeft never
             // truncates, so counts longer than padleft keep all their digits.
@@ -118,14 +124,17 @@ namespace CYTELIO
         /// <returns>生成的位图</returns>
         public static System.Drawing.Bitmap code(string msg, int version, int pixel, string icon_path, int icon_size, int icon_border, bool white_edge)
         {
-            QRCoder.QRCodeGenerator q = new QRCoder.QRCodeGenerator();
+            using (QRCoder.QRCodeGenerator q = new QRCoder.QRCodeGenerator())
             // Fixing the version fixes the number of modules, so image size follows from version
             // and pixel together; text is encoded as UTF-8 at error correction level M.
-            QRCoder.QRCodeData d = q.CreateQrCode(msg, QRCoder.QRCodeGenerator.ECCLevel.M, true, false, QRCoder.QRCodeGenerator.EciMode.Utf8, version);
-            QRCoder.QRCode c = new QRCoder.QRCode(d);
-            // Colours are fixed black on white, and pixel scales every module.
-            System.Drawing.Bitmap bb = c.GetGraphic(pixel, System.Drawing.Color.Black, System.Drawing.Color.White, (System.Drawing.Bitmap)null, icon_size, icon_border, white_edge);
-            return bb;
+            using (QRCoder.QRCodeData d = q.CreateQrCode(msg, QRCoder.QRCodeGenerator.ECCLevel.M, true, false, QRCoder.QRCodeGenerator.EciMode.Utf8, version))
+            using (QRCoder.QRCode c = new QRCoder.QRCode(d))
+            using (System.Drawing.Bitmap icon = icon_path == null ? null : new System.Drawing.Bitmap(icon_path))
+            {
+                // Colours are fixed black on white, and pixel scales every module.
+                System.Drawing.Bitmap bb = c.GetGraphic(pixel, System.Drawing.Color.Black, System.Drawing.Color.White, icon, icon_size, icon_border, white_edge);
+                return bb;
+            }
         }
     }
 }

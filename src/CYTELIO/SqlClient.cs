@@ -126,6 +126,31 @@ namespace Sys.Common
         }
 
         /// <summary>
+        /// 带参数查询，整批在一个事务里，批里先写的行锁到提交；没有数据或出错时返回空表
+        /// </summary>
+        public static DataTable get_datatable(string sqlstr, Dictionary<string, string> pars, string constr)
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection conn = new SqlConnection(constr))
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                try
+                {
+                    new SqlDataAdapter(Command(conn, tran, sqlstr, pars)).Fill(dt);
+                    tran.Commit();
+                }
+                catch (Exception ex)
+                {
+                    tran.Rollback();
+                    Log.ExceptionTips(ex, 1);
+                    return new DataTable();
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>
         /// 第一行，列名不分大小写；没有数据时为空字典
         /// </summary>
         public static Dictionary<string, string> get_item(string sqlstr, string constr)

@@ -50,6 +50,14 @@ namespace CYTELIO
             return db.get_datatable(sql);
         }
 
+        /// <summary>
+        /// 带参数执行，整批在一个事务里
+        /// </summary>
+        public DataTable get_sql_list(string sql, Dictionary<string, string> pars)
+        {
+            return db.get_datatable(sql, pars);
+        }
+
 
         /// <summary>
         /// 查询一条记录

@@ -52,9 +52,22 @@ namespace CYTELIO
             return db.get_datatable(sqlstr);
         }
 
+        /// <summary>
+        /// 语句转成大写，单引号里的文字保持原样
+        /// </summary>
+        private static string upper_sql(string sql)
+        {
+            string[] parts = sql.Split('\'');
+            for (int i = 0; i < parts.Length; i += 2)
+            {
+                parts[i] = parts[i].ToUpper();
+            }
+            return string.Join("'", parts);
+        }
+
         public DataTable get_sql_list(string sql)
         {
-            sql = sql.ToUpper();
+            sql = upper_sql(sql);
             return db.get_datatable(sql);
         }
 
@@ -105,7 +118,7 @@ namespace CYTELIO
         /// </summary>
         public bool update_sql(string sql)
         {
-            sql = sql.ToUpper();
+            sql = upper_sql(sql);
             return db.update(sql);
         }
 

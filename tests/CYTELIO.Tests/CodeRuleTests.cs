@@ -234,11 +234,19 @@ namespace CYTELIO.Tests
             Assert.Equal(new[] { "X" + day + "0000", "X" + day + "0001" }, CreateSerialNumber.InsertNumber(2, other, "X"));
             Assert.Equal(new[] { "X" + day + "0002" }, CreateSerialNumber.InsertNumber(1, other, "X"));
 
+            // serials drawn at the same moment from several stations are all different
+            var drawn = new System.Collections.Concurrent.ConcurrentBag<string>();
+            System.Threading.Tasks.Parallel.For(0, 6, i => drawn.Add(CreateSerialNumber.InsertNumber(name, 1).Single()));
+            System.Threading.Tasks.Parallel.For(0, 6, i => drawn.Add(CreateSerialNumber.InsertNumber(1, other, "X").Single()));
+            Assert.Equal(12, drawn.Distinct().Count());
+
             string type = TestEnv.Unique("T");
             FreesqlDBFunc.SqlService.Insert(new XPar { Types = type, DaysTime = (DateTime.Now.Year - 1).ToString(), NumBerValue = 9, CreationTime = DateTime.Now }).ExecuteIdentity();
             Assert.Equal(type + year + "000001", XparHelper.GetNextCode(FreesqlDBFunc.SqlService, type));
             Assert.Equal(type + year + "000002", XparHelper.GetNextCode(FreesqlDBFunc.SqlService, type));
             Assert.Equal(type + day + "01", XparHelper.GetNextCode(FreesqlDBFunc.SqlService, type, 2, "yyyyMMdd"));
+            System.Threading.Tasks.Parallel.For(0, 6, i => drawn.Add(XparHelper.GetNextCode(FreesqlDBFunc.SqlService, type)));
+            Assert.Equal(18, drawn.Distinct().Count());
             new PublicModelTables("Composition_Code_Info").delete(" and CodeName='" + name + "'");
         }
 

@@ -81,6 +81,9 @@ namespace CYTELIO.Tests
             Assert.True(m.update_db(new Dictionary<string, string> { { "GRADE", "B" } }, " and ID=" + id));
             Assert.Equal("B", m.get_item(" and ID=" + id)["grade"]);
             Assert.Equal(name, m.get_list(" and GRADE='B'", "order by ID desc").Rows[0]["NAME"]);
+            Assert.True(m.update_sql("update cell_info set GRADE='b' where ID=" + id));
+            Assert.Equal("b", m.get_item(" and ID=" + id)["grade"]);
+            Assert.Single(m.get_sql_list("select * from cell_info where GRADE='b' and ID=" + id).Rows);
             Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd"), m.get_stime());
             Assert.True(m.delete_item(id.ToString()));
             Assert.False(m.check_exist(" and ID=" + id));
@@ -102,6 +105,29 @@ namespace CYTELIO.Tests
             string where = " and NAME like '" + batch + "%'";
             Assert.Equal(new[] { ids[2], ids[1] }, m.get_list(where, "order by ID desc", 2).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["ID"])));
             Assert.Equal(3, m.get_list(where, "order by ID", 0).Rows.Count);
+        }
+
+        [Fact]
+        public void CheckBoxesFilledFromARowFollowItsBitAndNumber()
+        {
+            var dt = new System.Data.DataTable();
+            dt.Columns.Add("IsUse", typeof(bool));
+            dt.Columns.Add("State", typeof(int));
+            dt.Rows.Add(DBNull.Value, 0);
+            dt.Rows.Add(true, 1);
+            var boxes = new[] { new System.Windows.Forms.CheckBox { Name = "chk_IsUse" }, new System.Windows.Forms.CheckBox { Name = "chk_State" } };
+            dt.Rows[0].SetDataRowValueToControls(boxes);
+            Assert.Equal(new[] { false, false }, boxes.Select(b => b.Checked));
+            dt.Rows[1].SetDataRowValueToControls(boxes);
+            Assert.Equal(new[] { true, true }, boxes.Select(b => b.Checked));
+        }
+
+        [Fact]
+        public void TxtFileIsCreatedWithItsContentAndReadBack()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), TestEnv.Unique("txt"));
+            Assert.Equal("", GenericHelp.GetTxtFile(dir, "a.txt", "内容"));
+            Assert.Equal("内容", GenericHelp.GetTxtFile(dir, "a.txt", ""));
         }
 
         private static string LogFile()

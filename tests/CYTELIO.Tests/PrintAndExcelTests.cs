@@ -315,10 +315,7 @@ namespace CYTELIO.Tests
             Assert.Equal(before, Directory.GetFiles("Files"));
 
             Assert.Equal(new[] { "P2", "电芯B", "200.5", "" }, ExcelToObject.ExcelPackageToTable(path).Rows[1].ItemArray);
-            // ExcelPackageToTable keeps its copy in ./Files/
-            string copy = Directory.GetFiles("Files").Except(before).Single();
-            Assert.EndsWith(".xlsx", copy);
-            ExcelToObject.FileDel(copy, true);
+            Assert.Equal(before, Directory.GetFiles("Files"));
         }
 
         [Fact]
@@ -332,6 +329,7 @@ namespace CYTELIO.Tests
             var form = new Form();
             var dgv = new DataGridView { Dock = DockStyle.Fill };
             dgv.Columns.Add(new DataGridViewCheckBoxColumn { Name = "选择" });
+            dgv.Columns.Add(new DataGridViewTextBoxColumn { Name = "备注" });
             form.Controls.Add(dgv);
             form.Show();
             dgv.DataSource = dt;

@@ -22,31 +22,38 @@ namespace CYTELIO.Func.FreesqlDB
         public static (string path, bool isdel) XlsToXlsx(string path)
         {
             string filetype = Path.GetExtension(path);
-            // Only an exact lower-case ".xls" extension is converted; any other extension,
-            // including ".XLS", returns the path unchanged with isdel false.
-            if (filetype == ".xls")
+            // Only an ".xls" extension, in any case, is converted; any other extension returns
+            // the path unchanged with isdel false.
+            if (string.Equals(filetype, ".xls", StringComparison.OrdinalIgnoreCase))
             {
                 string filePath = path;
                 object filename = Type.Missing;
                 Excel.Application appExcel = new Excel.Application();
                 filename = filePath;
-                Excel.Workbook excelBook = appExcel.Workbooks.Open
-                                            (filename, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
-                                             Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                // The copy goes under ./Files/ relative to the working directory, so that folder
-                // must exist before SaveAs is called.
-                string FileRestore = Path.GetFullPath("./Files/");
-                // A GUID plus a second-resolution timestamp keeps concurrent conversions from
-                // writing to the same file name.
-                string Filename = FileRestore + Guid.NewGuid().ToString() + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
-                excelBook.SaveAs(Filename, Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing,
-					 Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange,
-					 Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);//可以忽略格式转换警告
-				excelBook.Close(Type.Missing, Type.Missing, Type.Missing);
-                appExcel.Quit();
-                // The true flag tells the caller the returned file is a temporary copy that
-                // FileDel should remove once it has been read.
-                return (Filename, true);
+                try
+                {
+                    Excel.Workbook excelBook = appExcel.Workbooks.Open
+                                                (filename, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                                 Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    // The copy goes under ./Files/ relative to the working directory, so that folder
+                    // must exist before SaveAs is called.
+                    string FileRestore = Path.GetFullPath("./Files/");
+                    // A GUID plus a second-resolution timestamp keeps concurrent conversions from
+                    // writing to the same file name.
+                    string Filename = FileRestore + Guid.NewGuid().ToString() + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
+                    excelBook.SaveAs(Filename, Excel.XlFileFormat.xlOpenXMLWorkbook, Type.Missing,
+                         Type.Missing, Type.Missing, Type.Missing, Excel.XlSaveAsAccessMode.xlNoChange,
+                         Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);//可以忽略格式转换警告
+                    excelBook.Close(Type.Missing, Type.Missing, Type.Missing);
+                    // The true flag tells the caller the returned file is a temporary copy that
+                    // FileDel should remove once it has been read.
+                    return (Filename, true);
+                }
+                finally
+                {
+                    // Excel is quit also when opening or saving fails, so no hidden Excel stays behind.
+                    appExcel.Quit();
+                }
             }
             else { return (path, false); }
 
@@ -98,8 +105,7 @@ namespace CYTELIO.Func.FreesqlDB
         /// <returns></returns>
         public static DataTable ExcelPackageToTable(string path)
         {
-            // The converted copy is read but not deleted here, so .xls input leaves a file behind
-            // in ./Files/.
+            // The converted copy is read, then deleted like in the other readers.
             var filetype = XlsToXlsx(path);
             //读取excel转Datatable
             DataTable dt = new DataTable();
@@ -125,6 +131,7 @@ namespace CYTELIO.Func.FreesqlDB
                     }
                 }
             }
+            FileDel(filetype.path, filetype.isdel);
             return dt;
         }
 
