@@ -1,5 +1,5 @@
 // Stand-in for the Hairuisi air-tightness tester: Modbus-RTU slave 1 on the device end of a socat serial pair.
-// Coil 0 ON starts a test; register 0x000C is the stage (1-4 testing, 5 pass, 0x10 leak over the limit);
+// Coil 0 ON starts a test; register 0x000C is the stage (6-9 testing, 5 pass, 0x10 leak over the limit);
 // 0x0096/0x0097 units (1 = kPa, 1 = Pa/s); 0x16DC pressure in Pa and 0x1690 leak in 0.1 Pa/s, 32-bit, low word first.
 using System;
 using System.Collections.Generic;
@@ -94,7 +94,7 @@ namespace Devices
                         return 0;
                     }
                     double s = (DateTime.Now - started).TotalSeconds;
-                    return s < 3 ? 1 + (int)(s / 0.75) : leak <= LeakLimit ? 5 : 0x10;
+                    return s < 3 ? 6 + (int)(s / 0.75) : leak <= LeakLimit ? 5 : 0x10;
                 case 0x0096:
                 case 0x0097:
                     return 1;

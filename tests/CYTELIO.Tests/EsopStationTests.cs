@@ -5,7 +5,9 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYTELIO.DeviceHelper;
 using CYTELIO.Forms.esop;
@@ -199,7 +201,13 @@ namespace CYTELIO.Tests
         public void TorqueControllerPublishesItsTightenings()
         {
             var q = new QilisuTwistSocketDevice("扭力枪", "127.0.0.1", 4545);
+            var depths = new List<int>();
+            Action<string[]> depth = v => { if (v[0] == "Results") depths.Add(new System.Diagnostics.StackTrace().FrameCount); };
+            DelegateHelper.Instance.EventUpdateTestValue += depth;
             List<string[]> got = Readings(q.Init, () => q.Close(), g => g.Count(r => r[0] == "Results") >= 2);
+            DelegateHelper.Instance.EventUpdateTestValue -= depth;
+            // polling between tightenings piles up no stack frames
+            Assert.Equal(depths[0], depths.Last());
             List<string> torques = got.Where(r => r[0] == "Torsion").Select(r => r[1]).ToList();
             Assert.Equal(got.Count(r => r[0] == "Results"), torques.Count);
             Assert.All(torques, t => Assert.InRange(double.Parse(t, CultureInfo.InvariantCulture), 7.5, 8.5));
@@ -209,13 +217,63 @@ namespace CYTELIO.Tests
         [Fact]
         public void LeakTesterRunsATestOverModbusWhenTheScanEnds()
         {
+            TestEnv.Init();
+            if (CacheHelper.GetDic("HairuisiAirTestResult", "16").Count == 0)
+            {
+                Insert("SYS_DIC", new Dictionary<string, string> { { "GroupId", "HairuisiAirTestResult" }, { "Name", "16" }, { "Value", "泄漏超标" } });
+            }
             var h = new HairuisiAirTightSerialPortDevice("气密性测试仪", Dev("cytelio-hairuisi"), 115200);
             List<string[]> got = Readings(() => { h.Open(); DelegateHelper.Instance.OnEventScanEnd(); }, h.Close, g => g.Count >= 3);
             Assert.Equal("Leak,Pressure,Results", string.Join(",", got.Select(r => r[0])));
             Assert.EndsWith("PA/S", got[0][1]);
             Assert.EndsWith("KPA", got[1][1]);
             Assert.InRange(Number(got, "Pressure"), 99.2, 100.8);
-            Assert.Equal(Number(got, "Leak") <= 5, got[2][1] == "OK");
+            // a failed test is named after its stage, the stand-in's 0x10
+            Assert.Equal(Number(got, "Leak") <= 5 ? "OK" : "泄漏超标", got[2][1]);
+        }
+
+        [Fact]
+        public void InsulationTesterReplyIsReadWhenItCameBeforeReadAndAnUnansweredReadEnds()
+        {
+            var d = new SocketDeviceMain("绝缘耐压测试仪", "127.0.0.1", 5025, 500);
+            d.Init();
+            try
+            {
+                d.Send("RES?\r\n");
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal(4, d.Read().Split(',').Length);
+                d.Send("SYST:COMM:RLST LOC \r\n");
+                Task<string> unanswered = Task.Run(() => d.Read());
+                Assert.True(unanswered.Wait(3000));
+                Assert.Equal("", unanswered.Result);
+            }
+            finally
+            {
+                d.Close();
+            }
+        }
+
+        [Fact]
+        public void SocketDeviceReadsAReplyThatComesInParts()
+        {
+            var tester = new TcpListener(IPAddress.Loopback, 0);
+            tester.Start();
+            var d = new SocketDeviceMain("绝缘耐压测试仪", "127.0.0.1", ((IPEndPoint)tester.LocalEndpoint).Port);
+            d.Init();
+            try
+            {
+                NetworkStream s = tester.AcceptTcpClient().GetStream();
+                Action<string> send = t => s.Write(Encoding.ASCII.GetBytes(t), 0, t.Length);
+                send("+1.0000E+03,+1.2000E-06,");
+                System.Threading.Thread.Sleep(50);
+                new System.Threading.Thread(() => { System.Threading.Thread.Sleep(50); send("+8.3333E+08,PASS\n"); }).Start();
+                Assert.Equal("+1.0000E+03,+1.2000E-06,+8.3333E+08,PASS", d.Read());
+            }
+            finally
+            {
+                d.Close();
+                tester.Stop();
+            }
         }
 
         /// <summary>

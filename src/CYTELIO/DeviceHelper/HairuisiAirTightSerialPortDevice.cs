@@ -137,18 +137,17 @@ namespace CYTELIO.DeviceHelper
                 #endregion
                 if (HairuisiFlag == 3)
                 {
-                    // The stage byte is formatted as hex and parsed as decimal, so 0x05 reads as 5
-                    // and 0x10 reads as 10.
-                    int true_flag = int.Parse(buf[4].ToString("X2"));
+                    // The stage is the register's low byte, so 0x05 reads as 5 and 0x10 as 16.
+                    int true_flag = buf[4];
                     //测试阶段：5=合格，6，7，8，9=测试中，10，11，12，13，14，15，16，17，18，19=错误阶段。
                     if (true_flag == 5)
                     {
                         Results = "OK";
                         HairuisiFlag = 4;
                     }
-                    else if (true_flag > 5 && true_flag < 20)
+                    else if (true_flag > 9 && true_flag < 20)
                     {
-                        Results = GetAirTightEnum(Results.ToString());
+                        Results = GetAirTightEnum(true_flag.ToString());
                         HairuisiFlag = 4;
                     }
                     //终止测试

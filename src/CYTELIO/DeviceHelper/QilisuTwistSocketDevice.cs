@@ -64,13 +64,8 @@ namespace CYTELIO.DeviceHelper
 						}
 					}
 				}
+				// Start's loop calls Do again while the device stays on.
 				System.Threading.Thread.Sleep(100);
-				if (_flag != -999)
-				{
-					// Polling recurses instead of looping, so each cycle adds a stack frame until
-					// the flag is -999.
-					Do();
-				}
 			}
             catch (Exception ex)
             {

@@ -38,12 +38,12 @@ namespace CYTELIO.DeviceHelper
                     _serialPort.Parity = Parity.None;
                     break;
             }
-            // Stop bits are matched by exact double value; anything other than 0, 1, 1.5 or 2
-            // becomes One.
+            // Stop bits are matched by exact double value; anything other than 1.5 or 2 becomes
+            // One, 0 included, as SerialPort refuses None.
             switch (stopBits)
             {
                 case 0:
-                    _serialPort.StopBits = StopBits.None;
+                    _serialPort.StopBits = StopBits.One;
                     break;
                 case 1:
                     _serialPort.StopBits = StopBits.One;

@@ -139,7 +139,6 @@ namespace CYTELIO.DeviceHelper
             int size = 0;
             int delta = 0;
             byte[] recBuffer = new byte[SocketBytesCount];
-            ClearCache();
             try
             {
                 while (_socket != null && _flag != -999)
@@ -160,9 +159,13 @@ namespace CYTELIO.DeviceHelper
                             size += _socket.Receive(recBuffer, size, SocketBytesCount - size, SocketFlags.None);
                             txt = Encoding.UTF8.GetString(recBuffer, 0, size);
                             txt = txt.Trim(); //trim()去除字符串头尾空格
-                            // The loop exits on the first chunk received, so a reply split across
-                            // packets is cut short.
-                            break;
+                            // The reply is complete once no more of it arrives within 100 ms, so a
+                            // reply split across packets is read whole.
+                            Thread.Sleep(100);
+                            if (_socket.Available == 0)
+                            {
+                                break;
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -174,11 +177,10 @@ namespace CYTELIO.DeviceHelper
                     {
                         Thread.Sleep(100);
                         delta += 100;
-                        // Delta only wraps around; waiting has no timeout and continues until data
-                        // arrives or the device stops.
+                        // Waiting ends after the read delay with no reply, giving an empty text.
                         if (delta > _readDelay)
                         {
-                            delta = 0;
+                            break;
                         }
                     }
 
