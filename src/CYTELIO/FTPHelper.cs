@@ -263,9 +263,8 @@ namespace CYTELIO
 			catch (WebException ex)
 			{
 				// ex.Response is null for failures that never reached the server, such as DNS or
-				// connection errors, so this cast and property access can throw from inside the
-				// catch.
-				if (((FtpWebResponse)ex.Response).StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
+				// connection errors; those are only printed.
+				if ((ex.Response as FtpWebResponse)?.StatusCode == FtpStatusCode.ActionNotTakenFileUnavailable)
 				{
 					CreateFolder(ftpServerUrl, ftpUsername, ftpPassword, folderName);
 				}
@@ -338,9 +337,9 @@ namespace CYTELIO
 						if (str.Trim().Substring(0, 1).ToUpper() == "D")
 						{
 							// Unix-style listing lines that start with "d" are directories; the
-							// name is taken from column 55, which assumes fixed-width owner and
-							// size fields.
-							ls.Add(str.Substring(55).Trim());
+							// name follows the eight fields of rights, links, owner, group, size
+							// and date, whatever their widths.
+							ls.Add(str.Split(new[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries)[8].Trim());
 						}
 					}
 				}

@@ -110,13 +110,11 @@ namespace CYTELIO
             }
 
             // A non-2xx status throws WebException here.
-            var response = request.GetResponse();
-            var stream11 = response.GetResponseStream();
-            var encode = Encoding.UTF8;
-            var reader = new StreamReader(stream11, encode);
-            string responseText = reader.ReadToEnd();
-            response.Close();
-            return responseText;
+            using (var response = request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
         }
 
         public static string Get(String apiurl)
@@ -124,13 +122,11 @@ namespace CYTELIO
             WebRequest request = WebRequest.Create(apiurl);
             request.Method = "GET";
             request.ContentType = "application/json";
-            var response = request.GetResponse();
-            var stream = response.GetResponseStream();
-            var encode = Encoding.UTF8;
-            var reader = new StreamReader(stream, encode);
-            string responseText = reader.ReadToEnd();
-            response.Close();
-            return responseText;
+            using (var response = request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
         }
         /// <summary>
         /// Convert the properties of an object to a URL-form string.

@@ -191,13 +191,12 @@ namespace CYTELIO
         //关闭服务链接
         public void WebSocketClose()
         {
+            // The timer is stopped whatever the socket's state, so no reconnect reopens it.
+            timer.Close();//关闭定器周期
             if (websocket != null)
             {
-                // The timer is stopped only when the socket is open; if closed already, the timer
-                // keeps running and will reopen it later.
                 if (websocket.State == WebSocketState.Open)//已打开
                 {
-                    timer.Close();//关闭定器周期
                     websocket.Close();//关闭服务链接
                 }
             }

@@ -329,6 +329,8 @@ namespace CYTELIO.Tests
             ftp.CheckDirectoryAndMakeMyWilson3(dir);
             Assert.True(ftp.DirectoryExist("", dir));
             ftp.CheckDirectoryAndMakeMyWilson2(dir, "sub");
+            // 9998 folders in sub make its link count five digits wide in the listing
+            for (int i = 0; i < 9998; i++) ftp.MakeDir(dir + "/sub/" + i);
             Assert.Equal(new[] { "sub" }, ftp.GetDirectoryList(dir));
             Assert.True(ftp.UploadFile(local, dir + "\\a.mp4"));
             Assert.True(ftp.CopyFileOnFtp(ftp.FTPCONSTR + dir + "/a.mp4", dir + "/b.mp4"));
