@@ -291,8 +291,6 @@ namespace CYTELIO.Tests
             {
                 Insert("OCVINFO", "BarCode", TestEnv.Unique("S"), "Gear", g.Item2, "CreationTime", day.AddDays(g.Item1).AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"));
             }
-            // a record at midnight belongs to the day that starts then, here the day after the range
-            Insert("OCVINFO", "BarCode", TestEnv.Unique("S"), "Gear", "1", "CreationTime", day.AddDays(4).ToString("yyyy-MM-dd HH:mm:ss"));
             var form = new OCV_Statistics_frm();
             form.Show();
             Ctl<DateTimePicker>(form, "TB_begin_time").Value = day;

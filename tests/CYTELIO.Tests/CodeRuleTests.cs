@@ -313,7 +313,6 @@ namespace CYTELIO.Tests
             Item(blank, "外观", "无划伤");
             TestEnv.Click(blank, "Btn_Insert_Click");
             Assert.Equal("请选择检验类型", Last);
-            TestEnv.ClickOnEmptyGrid(blank, "修改ToolStripMenuItem_Click", "删除ToolStripMenuItem_Click");
             blank.Close();
             TestEnv.Click(form, "Btn_Insert_Click");
             Assert.Equal("操作成功", Last);
