@@ -193,6 +193,12 @@ namespace CYTELIO
                     DelegateHelper.Instance.OnStackingDataGridViewRefresh(ColData_DeviceList, id, 1);
                     this.Close();
                 }
+                else
+                {
+                    // The header was not saved: the cells written above are taken back.
+                    m_CellStackingDetailed.ExecuteSqlTran(new Dictionary<string, Dictionary<string, string>> { { "DELETE CellStackingDetailed WHERE ModuleBarCode=@ModuleBarCode AND CreationTime=@CreationTime", new Dictionary<string, string> { { "@ModuleBarCode", TB_ModuleBarCode.Text.Trim() }, { "@CreationTime", creationTime.ToString() } } } });
+                    GenericHelp.msgbox("新增失败");
+                }
             }
             else
             {
