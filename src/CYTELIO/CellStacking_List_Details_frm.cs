@@ -226,6 +226,10 @@ namespace CYTELIO
                         }
                     }
                 }
+                else
+                {
+                    GenericHelp.msgbox("修改失败");
+                }
             }
         }
 
